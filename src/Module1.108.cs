@@ -1,0 +1,14 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+using System.Windows.Forms;
+
+internal unsafe partial class Module1
+{
+    /// <summary>
+    /// Has no DllImport. Returns the same type.
+    /// </summary>
+    [SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    public extern static am* oz(am* p0);
+}

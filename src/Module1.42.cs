@@ -1,0 +1,1125 @@
+using System;
+using System.Diagnostics;
+using System.Reflection;
+using System.Resources;
+using System.Runtime;
+using System.Runtime.CompilerServices;
+using System.Runtime.ConstrainedExecution;
+using System.Runtime.InteropServices;
+using System.Runtime.Versioning;
+using System.Security;
+using System.Threading;
+using System.Windows.Forms;
+
+internal unsafe partial class Module1
+{
+    /// <summary>
+    /// Count of slots in the per-domain exit list; it starts at 32.
+    /// </summary>
+    [FixedAddressValueType]
+    internal static uint __exit_list_size_app_domain;
+    [FixedAddressValueType]
+    internal unsafe static delegate*<void>* __onexitbegin_app_domain;
+    [FixedAddressValueType]
+    internal unsafe static delegate*<void>* __onexitend_app_domain;
+    /// <summary>
+    /// These fields keep a fixed address so unmanaged code can hold pointers to them.
+    /// </summary>
+    [FixedAddressValueType]
+    internal static b.Progress.State ci;
+    [FixedAddressValueType]
+    internal unsafe static void* dq;
+    [FixedAddressValueType]
+    internal static int cf;
+    [FixedAddressValueType]
+    internal static b.Progress.State cn;
+    [FixedAddressValueType]
+    internal static b.Progress.State cs;
+    [FixedAddressValueType]
+    internal static b.Progress.State cv;
+    [FixedAddressValueType]
+    internal static int cp;
+    [FixedAddressValueType]
+    internal static int dr;
+    [FixedAddressValueType]
+    internal static bool ck;
+
+    internal static bool hx() 
+    {
+        // MaxValue means the reason was never set.
+        return !(__native_dllmain_reason == uint.MaxValue);
+    }
+
+    internal static bool hy() 
+    {
+        return __native_dllmain_reason == 1;
+    }
+
+    internal static bool hz() 
+    {
+        return __native_dllmain_reason == 0;
+    }
+
+    internal static bool ia() 
+    {
+        return !(__native_vcclrit_reason == uint.MaxValue);
+    }
+
+    /// <summary>
+    /// False only when the dllmain reason is set, the vcclrit reason is unset, and the dllmain
+    /// reason is 0 or 1.
+    /// </summary>
+    internal static bool ib() 
+    {
+        if (__native_dllmain_reason == uint.MaxValue)
+        {
+            return true;
+        }
+        else
+        {
+            if (!(__native_vcclrit_reason == uint.MaxValue))
+            {
+                return true;
+            }
+            else
+            {
+                if (!hy() && !hz())
+                {
+                    return true;
+                }
+                else
+                {
+                    return false;
+                }
+            }
+        }
+    }
+
+    internal unsafe static int ic(void *cookie) 
+    {
+        // Ignores the cookie and always returns 0.
+        GC.KeepAlive(2147483647);
+        return 0;
+    }
+
+    internal static bool ig() 
+    {
+        // && binds tighter than ||, so the uninitialized check applies only to the second clause.
+        if (id() && !cx || ie() && !cz && __native_startup_state == __enative_startup_state.__uninitialized)
+        {
+            return true;
+        }
+        else
+        {
+            return false;
+        }
+    }
+
+    internal static bool ih() 
+    {
+        return cy;
+    }
+
+    internal static void ij() 
+    {
+        cp = 0;
+    }
+
+    internal static void ik() 
+    {
+        cf = 0;
+    }
+
+    internal static void il() 
+    {
+        ck = false;
+    }
+
+    internal static void im() 
+    {
+        cs = 0;
+    }
+
+    internal static void io() 
+    {
+        cn = 0;
+    }
+
+    internal static void ip() 
+    {
+        cv = 0;
+    }
+
+    internal static void iq() 
+    {
+        ci = 0;
+    }
+
+    internal unsafe static void it(
+        b.LanguageSupport* c) 
+    {
+        jj((f*)c, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        ii();
+    }
+
+    [DebuggerStepThrough]
+    internal unsafe static void ix(
+        b.LanguageSupport* c) 
+    {
+        jj((f*)c, "The C++ module failed to load during registration for the unload events.\n");
+        nw(new EventHandler(jc));
+    }
+
+    internal static void iz() 
+    {
+        _app_exit_callback();
+    }
+
+    /// <summary>
+    /// Exit callbacks run first. _cexit runs at most once, guarded by di, and then the startup
+    /// state is reset.
+    /// </summary>
+    internal unsafe static int ja(
+        void *cookie) 
+    {
+        _exit_callback();
+        cx = false;
+        if (di)
+        {
+            _cexit();
+            __native_startup_state = 0;
+            di = false;
+        }
+        cz = false;
+        return 0;
+    }
+
+    [PrePrepareMethod]
+    [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+    internal static void jc(
+        object source, 
+        EventArgs arguments) 
+    {
+        // The exchange lets only the first caller pass, even if the event fires more than once.
+        if (cp != 0 && Interlocked.Exchange(ref cf, 1) == 0)
+        {
+            bool c;
+            // Only the caller that brings da to zero runs jb.
+            c = Interlocked.Decrement(ref da) == 0;
+            _app_exit_callback();
+            if (c)
+            {
+                jb();
+            }
+        }
+    }
+
+    [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+    [DebuggerStepThrough]
+    internal unsafe static void jd(
+        b.LanguageSupport* c, 
+        Exception innerException) 
+    {
+        // A failure during cleanup is reported together with the original exception.
+        try
+        {
+            {
+                bool h;
+                h = Interlocked.Decrement(ref da) == 0;
+                iz();
+                if (h)
+                {
+                    jb();
+                }
+            }
+        }
+        catch (Exception finallyException)
+        {
+            nv(innerException, finallyException);
+        }
+    }
+
+    [DebuggerStepThrough]
+    [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+    internal unsafe static void je(
+        b.LanguageSupport* c) 
+    {
+        bool h;
+        h = false;
+        // The increment is in a finally so it cannot be split from setting h. The catch undoes da
+        // only if it was incremented.
+        RuntimeHelpers.PrepareConstrainedRegions();
+        try
+        {
+            jj((f*)c, "The C++ module failed to load.\n");
+            RuntimeHelpers.PrepareConstrainedRegions();
+            try
+            {
+            }
+            finally
+            {
+                Interlocked.Increment(ref da);
+                h = true;
+            }
+
+            iy(c);
+        }
+        catch (Exception ex)
+        {
+            if (h)
+            {
+                jd(c, ex);
+            }
+            string s;
+            // The message is read back from the handle set by jj.
+            s = jk((f*)c);
+            nt(s, ex);
+        }
+    }
+
+    internal unsafe static b.LanguageSupport* jf(
+        b.LanguageSupport* c) 
+    {
+        jh((f*)c);
+        return c;
+    }
+
+    internal unsafe static void jg(
+        b.LanguageSupport* c) 
+    {
+        ji((f*)c);
+    }
+
+    [DebuggerStepThrough]
+    internal unsafe static f* jh(
+        f* c) 
+    {
+        // The handle value is stored in the first 4 bytes of c, and ji, jj and jk read it from
+        // there. Each handle must be freed exactly once, by ji.
+        IntPtr p;
+        p = (IntPtr)GCHandle.Alloc(null);
+        *(int*)c = (int)p.ToPointer();
+        return c;
+    }
+
+    [DebuggerStepThrough]
+    internal unsafe static void ji(
+        f* c) 
+    {
+        IntPtr p;
+        p = new IntPtr((void*)*(int*)c);
+        GCHandle h;
+        h = (GCHandle)p;
+        // After freeing, the slot is zeroed so stale reads see 0.
+        h.Free();
+        *(int*)c = 0;
+    }
+
+    [DebuggerStepThrough]
+    internal unsafe static f* jj(
+        f* c, 
+        string t) 
+    {
+        IntPtr p;
+        p = new IntPtr((void*)*(int*)c);
+        GCHandle h;
+        h = (GCHandle)p;
+        // Replaces the message that jk returns.
+        h.Target = t;
+        return c;
+    }
+
+    internal unsafe static string jk(
+        f* c) 
+    {
+        string RETVAL;
+        IntPtr p;
+        p = new IntPtr((void*)*(int*)c);
+        GCHandle h;
+        h = (GCHandle)p;
+        RETVAL = (string)h.Target;
+        return RETVAL;
+    }
+
+    [DebuggerStepThrough]
+    internal unsafe static ValueType jm() 
+    {
+        ValueType RETVAL;
+        // A null dq gives null rather than a handle.
+        if (dq != null)
+        {
+            IntPtr v;
+            v = new IntPtr(dq);
+            RETVAL = GCHandle.FromIntPtr(v);
+        }
+        else
+        {
+            RETVAL = null;
+        }
+
+        return RETVAL;
+    }
+
+    [DebuggerStepThrough]
+    internal unsafe static void jn(
+        object value) 
+    {
+        // dq is cleared before jo stores the new value.
+        dq = (void*)0;
+        jo(value);
+    }
+
+    [DebuggerStepThrough]
+    internal unsafe static bool jr() 
+    {
+        return jp() != null;
+    }
+
+    [DebuggerStepThrough]
+    internal unsafe static void js() 
+    {
+        // The first call creates the lock object and resets dr. Each call adds 1, so a later jt or
+        // jz must balance it.
+        if (!jr())
+        {
+            object obj;
+            obj = new object();
+            jn(obj);
+            dr = 0;
+        }
+        dr = dr + 1;
+    }
+
+    [DebuggerStepThrough]
+    internal static void jt() 
+    {
+        // When the count reaches zero, jq releases the lock object.
+        dr = dr - 1;
+        if (dr == 0)
+        {
+            jq();
+        }
+    }
+
+    [DebuggerStepThrough]
+    internal static void ju() 
+    {
+        // Must be paired with jv on the same object.
+        Monitor.Enter(jp());
+    }
+
+    [DebuggerStepThrough]
+    internal static void jv() 
+    {
+        Monitor.Exit(jp());
+    }
+
+    [DebuggerStepThrough]
+    internal static bool jw() 
+    {
+        bool RETVAL;
+        RETVAL = false;
+        // Locks only when the object exists. The caller must pass the result on to the exit call.
+        if (jr())
+        {
+            Monitor.Enter(jp());
+            RETVAL = true;
+        }
+        return RETVAL;
+    }
+
+    [DebuggerStepThrough]
+    internal static bool jx() 
+    {
+        bool RETVAL;
+        RETVAL = false;
+        if (jr())
+        {
+            Monitor.Exit(jp());
+            RETVAL = true;
+        }
+        return RETVAL;
+    }
+
+    [DebuggerStepThrough]
+    internal static bool jy() 
+    {
+        js();
+        return jr();
+    }
+
+    [DebuggerStepThrough]
+    internal static void jz() 
+    {
+        dr = dr - 1;
+        if (dr == 0)
+        {
+            jq();
+        }
+    }
+
+    [DebuggerStepThrough]
+    internal unsafe static int _initatexit_m() 
+    {
+        bool flag;
+        flag = true;
+        int a;
+        a = 0;
+        if (jy() == flag)
+        {
+            IntPtr p;
+            // 128 bytes hold 32 slots of 4 bytes each (128 / 4 = 32). Begin equal to end means the
+            // list is empty.
+            p = Marshal.AllocHGlobal(128);
+            dn = (delegate*<void>*)_encode_pointer(p.ToPointer());
+            dp = dn;
+            dm = 32;
+            a = 1;
+        }
+        return a;
+    }
+
+    [DebuggerStepThrough]
+    internal unsafe static int _initatexit_app_domain() 
+    {
+        if (jy())
+        {
+            IntPtr p;
+            p = Marshal.AllocHGlobal(128);
+            __onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(p.ToPointer());
+            __onexitend_app_domain = __onexitbegin_app_domain;
+            __exit_list_size_app_domain = 32;
+        }
+        // Returns 1 even when jy fails.
+        return 1;
+    }
+
+    [DebuggerStepThrough]
+    internal static ModuleHandle ka() 
+    {
+        return typeof(b.ThisModule).Module.ModuleHandle;
+    }
+
+    [DebuggerStepThrough]
+    internal unsafe static delegate*<void*> kb(
+        delegate*<void*> methodToken) 
+    {
+        IntPtr IP_0;
+        // The token is resolved in this module's scope. A token from another module gives the
+        // wrong method.
+        IP_0 = ka().ResolveMethodHandle((int)(void*)methodToken).GetFunctionPointer();
+        return (delegate*<void*>)((void*)IP_0);
+    }
+
+    internal unsafe static OString* kc(
+        PrinterInfo* c) 
+    {
+        OString* RETVAL;
+        // The string fields sit at 4-byte steps from 56 to 76. The array at 80 takes 20 bytes, up
+        // to the next field at 100.
+        RETVAL = (OString*)((long)c + 56);
+        return RETVAL;
+    }
+
+    internal unsafe static OString* kd(
+        PrinterInfo* c) 
+    {
+        OString* RETVAL;
+        RETVAL = (OString*)((long)c + 60);
+        return RETVAL;
+    }
+
+    internal unsafe static OString* ke(
+        PrinterInfo* c) 
+    {
+        OString* RETVAL;
+        RETVAL = (OString*)((long)c + 64);
+        return RETVAL;
+    }
+
+    internal unsafe static OString* kf(
+        PrinterInfo* c) 
+    {
+        OString* RETVAL;
+        RETVAL = (OString*)((long)c + 68);
+        return RETVAL;
+    }
+
+    internal unsafe static OString* kg(
+        PrinterInfo* c) 
+    {
+        OString* RETVAL;
+        RETVAL = (OString*)((long)c + 72);
+        return RETVAL;
+    }
+
+    internal unsafe static OString* kh(
+        PrinterInfo* c) 
+    {
+        OString* RETVAL;
+        RETVAL = (OString*)((long)c + 76);
+        return RETVAL;
+    }
+
+    internal unsafe static OStringArray* ki(
+        PrinterInfo* c) 
+    {
+        OStringArray* RETVAL;
+        RETVAL = (OStringArray*)((long)c + 80);
+        return RETVAL;
+    }
+
+    internal unsafe static OString* kj(
+        PrinterInfo* c) 
+    {
+        OString* RETVAL;
+        RETVAL = (OString*)((long)c + 100);
+        return RETVAL;
+    }
+
+    internal unsafe static OString* kk(
+        PrinterInfo* c) 
+    {
+        OString* RETVAL;
+        RETVAL = (OString*)((long)c + 104);
+        return RETVAL;
+    }
+
+    internal unsafe static void* kl(
+        PrinterInfo* c, 
+        uint f) 
+    {
+        void* RETVAL;
+        nz(c);
+        // Bit 0 of f also frees the memory after the destructor runs.
+        if ((f & 1) != 0)
+        {
+            delete(c);
+        }
+        RETVAL = (void*)c;
+        return RETVAL;
+    }
+
+    internal unsafe static string km(
+        OString* @string) 
+    {
+        string RETVAL;
+        RETVAL = new string(kq(@string));
+        return RETVAL;
+    }
+
+    internal unsafe static OString* kn(
+        OStringArray* c, 
+        int i) 
+    {
+        OString* RETVAL;
+        // Element i is found at the base pointer stored at offset 4, plus i × 4. There is no
+        // bounds check against kp.
+        RETVAL = (OString*)(*(int*)((long)c + 4) + (long)i * 4);
+        return RETVAL;
+    }
+
+    internal unsafe static OString* ko(
+        OStringArray* c, 
+        int i) 
+    {
+        OString* RETVAL;
+        RETVAL = kn(c, i);
+        return RETVAL;
+    }
+
+    internal unsafe static int kp(
+        OStringArray* c) 
+    {
+        int RETVAL;
+        // The element count is stored at offset 8.
+        RETVAL = *(int*)((long)c + 8);
+        return RETVAL;
+    }
+
+    internal unsafe static char* kq(
+        OString* c) 
+    {
+        char* RETVAL;
+        RETVAL = ny(c);
+        return RETVAL;
+    }
+
+    internal unsafe static void ku(
+        o* c) 
+    {
+        og((OVariableBufferBase*)c);
+    }
+
+    internal unsafe static _JOB_INFO_2W* kw(
+        o* c) 
+    {
+        _JOB_INFO_2W* RETVAL;
+        RETVAL = ky(c);
+        return RETVAL;
+    }
+
+    internal unsafe static _JOB_INFO_2W* kx(
+        o* c) 
+    {
+        _JOB_INFO_2W* RETVAL;
+        RETVAL = ky(c);
+        return RETVAL;
+    }
+
+    internal unsafe static _JOB_INFO_2W* ky(
+        o* c) 
+    {
+        _JOB_INFO_2W* RETVAL;
+        RETVAL = (_JOB_INFO_2W*)od((OVariableBufferBase*)c);
+        return RETVAL;
+    }
+
+    internal unsafe static uint kz(
+        PrinterOdometer* c) 
+    {
+        uint RETVAL;
+        RETVAL = (*(uint*)c);
+        return RETVAL;
+    }
+
+    internal unsafe static double la(
+        PrinterOdometer* c) 
+    {
+        double RETVAL;
+        // The uint is at offset 0 and the double at offset 8, after 4 bytes of padding.
+        RETVAL = *(double*)((long)c + 8);
+        return RETVAL;
+    }
+
+    internal unsafe static void lc(
+        aa* c) 
+    {
+        og((OVariableBufferBase*)c);
+    }
+
+    internal unsafe static void lf(
+        ab* c) 
+    {
+        oy((am*)c);
+    }
+
+    internal unsafe static void li(
+        ac* c) 
+    {
+        ou((al*)c);
+    }
+
+    internal unsafe static void lk(
+        ad* c) 
+    {
+        os((ak*)c);
+    }
+
+    internal unsafe static void lm(
+        ae* c) 
+    {
+        ou((al*)c);
+    }
+
+    internal unsafe static void lq(
+        PrinterOdometer* c) 
+    {
+        // The critical section starts at offset 16.
+        oo((OCriticalSection*)((long)c + 16));
+    }
+
+    internal unsafe static _PRINTER_INFO_2W* lr(
+        aa* c) 
+    {
+        _PRINTER_INFO_2W* RETVAL;
+        RETVAL = md(c);
+        return RETVAL;
+    }
+
+    internal unsafe static _PRINTER_INFO_2W* ls(
+        aa* c) 
+    {
+        _PRINTER_INFO_2W* RETVAL;
+        RETVAL = md(c);
+        return RETVAL;
+    }
+
+    internal unsafe static af* lt(
+        af* c, 
+        DriverInterface* p) 
+    {
+        *(int*)c = (int)p;
+        return c;
+    }
+
+    internal unsafe static DriverInterface* lv(
+        af* c) 
+    {
+        DriverInterface* RETVAL;
+        RETVAL = (DriverInterface*)*(int*)c;
+        return RETVAL;
+    }
+
+    internal unsafe static int* lw(
+        ab* c) 
+    {
+        int* RETVAL;
+        RETVAL = (int*)*(int*)((long)c + 4);
+        return RETVAL;
+    }
+
+    internal unsafe static int* lx(
+        ab* c, 
+        int i) 
+    {
+        int* RETVAL;
+        RETVAL = me(c, i);
+        return RETVAL;
+    }
+
+    internal unsafe static ushort* ly(
+        ac* c) 
+    {
+        ushort* RETVAL;
+        RETVAL = (ushort*)*(int*)((long)c + 4);
+        return RETVAL;
+    }
+
+    internal unsafe static ushort* lz(
+        ac* c, 
+        int i) 
+    {
+        ushort* RETVAL;
+        RETVAL = mf(c, i);
+        return RETVAL;
+    }
+
+    internal unsafe static tagPOINT* ma(
+        ad* c) 
+    {
+        tagPOINT* RETVAL;
+        RETVAL = (tagPOINT*)*(int*)((long)c + 4);
+        return RETVAL;
+    }
+
+    internal unsafe static tagPOINT* mb(
+        ad* c, 
+        int i) 
+    {
+        tagPOINT* RETVAL;
+        RETVAL = mg(c, i);
+        return RETVAL;
+    }
+
+    internal unsafe static char* mc(
+        ae* c) 
+    {
+        char* RETVAL;
+        RETVAL = (char*)*(int*)((long)c + 4);
+        return RETVAL;
+    }
+
+    internal unsafe static _PRINTER_INFO_2W* md(
+        aa* c) 
+    {
+        _PRINTER_INFO_2W* RETVAL;
+        RETVAL = (_PRINTER_INFO_2W*)od((OVariableBufferBase*)c);
+        return RETVAL;
+    }
+
+    internal unsafe static int* me(
+        ab* c, 
+        int i) 
+    {
+        int* RETVAL;
+        // Stride of 4 bytes per int. For example, i = 3 gives base + 12.
+        RETVAL = (int*)((long)lw(c) + (long)i * 4);
+        return RETVAL;
+    }
+
+    internal unsafe static ushort* mf(
+        ac* c, 
+        int i) 
+    {
+        ushort* RETVAL;
+        // Stride of 2 bytes per ushort. For example, i = 3 gives base + 6.
+        RETVAL = (ushort*)((long)ly(c) + (long)i * 2);
+        return RETVAL;
+    }
+
+    internal unsafe static tagPOINT* mg(
+        ad* c, 
+        int i) 
+    {
+        tagPOINT* RETVAL;
+        // Stride of 8 bytes per POINT. For example, i = 3 gives base + 24.
+        RETVAL = (tagPOINT*)((long)ma(c) + (long)i * 8);
+        return RETVAL;
+    }
+
+    internal unsafe static int GetObject(
+        void* h, 
+        int c, 
+        void* pv) 
+    {
+        int RETVAL;
+        // Forwards to the UTF-16 entry point.
+        RETVAL = GetObjectW(h, c, pv);
+        return RETVAL;
+    }
+
+    internal unsafe static void mi(
+        ar* c) 
+    {
+        pf((bi*)c);
+    }
+
+    internal unsafe static byte* mk(
+        ar* c) 
+    {
+        byte* RETVAL;
+        RETVAL = (byte*)*(int*)((long)c + 4);
+        return RETVAL;
+    }
+
+    internal unsafe static ISecurityInformation* mm(
+        ISecurityInformation* pDispInterface) 
+    {
+        ISecurityInformation* RETVAL;
+        mo((IUnknown*)pDispInterface);
+        RETVAL = pDispInterface;
+        return RETVAL;
+    }
+
+    internal unsafe static IEffectivePermission* mn(
+        IEffectivePermission* pDispInterface) 
+    {
+        IEffectivePermission* RETVAL;
+        mo((IUnknown*)pDispInterface);
+        RETVAL = pDispInterface;
+        return RETVAL;
+    }
+
+    internal unsafe static IUnknown* mo(
+        IUnknown* pDispInterface) 
+    {
+        return pDispInterface;
+    }
+
+    internal unsafe static uint mq(
+        ISecurityInformation_Printer* c) 
+    {
+        uint RETVAL;
+        // The reference count is at offset 32 and is changed atomically, so threads do not lose
+        // updates.
+        RETVAL = (uint)InterlockedIncrement((int*)((long)c + 32));
+        return RETVAL;
+    }
+
+    internal unsafe static void* ms(
+        ISecurityInformation_Printer* c, 
+        uint f) 
+    {
+        void* RETVAL;
+        mp(c);
+        if ((f & 1) != 0)
+        {
+            // Bit 0 of f also frees the memory after teardown.
+            delete(c);
+        }
+        RETVAL = (void*)c;
+        return RETVAL;
+    }
+
+    internal unsafe static int mu(
+        ISecurityInformation_Printer* c, 
+        _SI_OBJECT_INFO* pObjectInfo) 
+    {
+        int RETVAL;
+        (*(int*)pObjectInfo) = 132631;
+        *(int*)((long)pObjectInfo + 4) = *(int*)((long)c + 36);
+        *(int*)((long)pObjectInfo + 16) = 0;
+        // Offsets 8 and 12 get the string pointers when nf is false, and null otherwise. The
+        // pointers stay owned by c.
+        if (!nf((OString*)((long)c + 8)))
+        {
+            *(int*)((long)pObjectInfo + 8) = (int)kq((OString*)((long)c + 8));
+        }
+        else
+        {
+            *(int*)((long)pObjectInfo + 8) = 0;
+        }
+
+        if (!nf((OString*)((long)c + 12)))
+        {
+            *(int*)((long)pObjectInfo + 12) = (int)kq((OString*)((long)c + 12));
+        }
+        else
+        {
+            *(int*)((long)pObjectInfo + 12) = 0;
+        }
+
+        RETVAL = 0;
+        return RETVAL;
+    }
+
+    internal unsafe static int my(
+        ISecurityInformation_Printer* c, 
+        HWND__* hwnd, 
+        uint uMsg, 
+        _SI_PAGE_TYPE uPage) 
+    {
+        int RETVAL;
+        // Always returns 0 and ignores the message.
+        RETVAL = 0;
+        return RETVAL;
+    }
+
+    internal unsafe static bool nf(
+        OString* c) 
+    {
+        bool RETVAL;
+        RETVAL = !pj(c) && !pk(c);
+        return RETVAL;
+    }
+
+    internal unsafe static int IsEqualGUID(
+        _GUID* rguid1, 
+        _GUID* rguid2) 
+    {
+        int RETVAL;
+        // Compares all 16 bytes of the GUID.
+        RETVAL = memcmp(rguid1, rguid2, 16) == 0 ? 1 : 0;
+        return RETVAL;
+    }
+
+    internal unsafe static char* ng(
+        ISecurityInformation_Printer* c) 
+    {
+        char* RETVAL;
+        RETVAL = kq((OString*)((long)c + 8));
+        return RETVAL;
+    }
+
+    internal unsafe static char* nh(
+        ISecurityInformation_Printer* c) 
+    {
+        char* RETVAL;
+        RETVAL = kq((OString*)((long)c + 12));
+        return RETVAL;
+    }
+
+    internal unsafe static char* ni(
+        ISecurityInformation_Printer* c) 
+    {
+        char* RETVAL;
+        RETVAL = kq((OString*)((long)c + 16));
+        return RETVAL;
+    }
+
+    internal unsafe static char* nj(
+        ISecurityInformation_Printer* c) 
+    {
+        char* RETVAL;
+        RETVAL = kq((OString*)((long)c + 20));
+        return RETVAL;
+    }
+
+    internal unsafe static char* nk(
+        ISecurityInformation_Printer* c) 
+    {
+        char* RETVAL;
+        RETVAL = kq((OString*)((long)c + 24));
+        return RETVAL;
+    }
+
+    internal unsafe static char* nl(
+        ISecurityInformation_Printer* c) 
+    {
+        char* RETVAL;
+        RETVAL = kq((OString*)((long)c + 28));
+        return RETVAL;
+    }
+
+    internal unsafe static void nm(
+        ISecurityInformation_Printer* c, 
+        char* value) 
+    {
+        pl((OString*)((long)c + 8), value);
+    }
+
+    internal unsafe static void nn(
+        ISecurityInformation_Printer* c, 
+        char* value) 
+    {
+        pl((OString*)((long)c + 12), value);
+    }
+
+    internal unsafe static void no(
+        ISecurityInformation_Printer* c, 
+        char* value) 
+    {
+        pl((OString*)((long)c + 16), value);
+    }
+
+    internal unsafe static void np(
+        ISecurityInformation_Printer* c, 
+        char* value) 
+    {
+        pl((OString*)((long)c + 20), value);
+    }
+
+    internal unsafe static void nq(
+        ISecurityInformation_Printer* c, 
+        char* value) 
+    {
+        pl((OString*)((long)c + 24), value);
+    }
+
+    internal unsafe static void nr(
+        ISecurityInformation_Printer* c, 
+        char* value) 
+    {
+        pl((OString*)((long)c + 28), value);
+    }
+
+    internal unsafe static int ns(
+        HWND__* hwndDlg, 
+        uint uMsg, 
+        int lParam) 
+    {
+        int RETVAL;
+        // On message 2, clears bit 0x10000000 in the first DWORD of the template before the dialog
+        // is created.
+        if (uMsg == 2)
+        {
+            DLGTEMPLATE* p;
+            p = (DLGTEMPLATE*)lParam;
+            *(int*)p = *(int*)p & ~0x10000000;
+        }
+        RETVAL = 0;
+        return RETVAL;
+    }
+
+    internal unsafe static int SendMessage(
+        HWND__* hWnd, 
+        uint Msg, 
+        uint wParam, 
+        int lParam) 
+    {
+        int RETVAL;
+        RETVAL = SendMessageW(hWnd, Msg, wParam, lParam);
+        return RETVAL;
+    }
+
+    internal static int HRESULT_FROM_WIN32(
+        uint x) 
+    {
+        int RETVAL;
+        // Values of 0 or below pass through unchanged. Otherwise the low 16 bits are kept with
+        // facility 7 and the failure bit; for example, 5 becomes 0x80070005.
+        RETVAL = (int)((int)x <= 0 ? x : x & 0x0000FFFF | (7 << 16) | 0x80000000);
+        return RETVAL;
+    }
+}

@@ -1,0 +1,15 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+using System.Windows.Forms;
+
+internal unsafe partial class Module1
+{
+    /// <summary>
+    /// Returns null on success, or the same pointer on failure.
+    /// </summary>
+    [DllImport("kernel32.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    public extern static void* LocalFree(void* p0);
+}

@@ -1,0 +1,15 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+using System.Windows.Forms;
+
+internal partial class Module1
+{
+    /// <summary>
+    /// Reports the given message as a fatal error.
+    /// </summary>
+    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    public extern static void nt(string p0);
+}

@@ -1,0 +1,15 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+using System.Windows.Forms;
+
+internal unsafe partial class Module1
+{
+    /// <summary>
+    /// Takes a UTF-16 printer name. Returns nonzero on success.
+    /// </summary>
+    [DllImport("winspool.drv", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    public extern static int SetDefaultPrinterW(char* p0);
+}
