@@ -18,10 +18,14 @@ internal unsafe partial class Module1
     /// </summary>
     [FixedAddressValueType]
     internal static uint __exit_list_size_app_domain;
+    /// <summary>
+    /// Begin and end of the per-domain exit list, both encoded. They point at delegate*&lt;void&gt;
+    /// slots, but are kept as void*: Mono aborts on any field or element of type delegate*&lt;void&gt;*.
+    /// </summary>
     [FixedAddressValueType]
-    internal unsafe static delegate*<void>* __onexitbegin_app_domain;
+    internal unsafe static void* __onexitbegin_app_domain;
     [FixedAddressValueType]
-    internal unsafe static delegate*<void>* __onexitend_app_domain;
+    internal unsafe static void* __onexitend_app_domain;
     /// <summary>
     /// These fields keep a fixed address so unmanaged code can hold pointers to them.
     /// </summary>
@@ -43,6 +47,64 @@ internal unsafe partial class Module1
     internal static int dr;
     [FixedAddressValueType]
     internal static bool ck;
+    /// <summary>
+    /// The reasons that a DllMain or a vcclrit start would set; uint.MaxValue means never set.
+    /// </summary>
+    [FixedAddressValueType]
+    internal static uint __native_dllmain_reason = uint.MaxValue;
+    [FixedAddressValueType]
+    internal static uint __native_vcclrit_reason = uint.MaxValue;
+    [FixedAddressValueType]
+    internal static __enative_startup_state __native_startup_state;
+    /// <summary>
+    /// cx: the per-process state is set up; cz: the native state is set up; cy: the default domain
+    /// is to be taken down; di: the native start was done here; da: the count of started domains.
+    /// </summary>
+    [FixedAddressValueType]
+    internal static bool cx;
+    [FixedAddressValueType]
+    internal static bool cz;
+    [FixedAddressValueType]
+    internal static bool cy;
+    [FixedAddressValueType]
+    internal static bool di;
+    [FixedAddressValueType]
+    internal static int da;
+    /// <summary>
+    /// Begin and end of the per-process exit list, both encoded (kept as void*, as the per-domain
+    /// ones are), and its count of slots.
+    /// </summary>
+    [FixedAddressValueType]
+    internal unsafe static void* dn;
+    [FixedAddressValueType]
+    internal unsafe static void* dp;
+    [FixedAddressValueType]
+    internal static uint dm;
+
+    /// <summary>
+    /// The module's start, as the runtime starts a C++ module: the state is reset, then one
+    /// LanguageSupport initializes the module and is disposed of, also when the start fails.
+    /// </summary>
+    unsafe static Module1()
+    {
+        ij();
+        ik();
+        il();
+        im();
+        io();
+        ip();
+        iq();
+        b.LanguageSupport l;
+        jf(&l);
+        try
+        {
+            je(&l);
+        }
+        finally
+        {
+            jg(&l);
+        }
+    }
 
     internal static bool hx() 
     {
@@ -102,6 +164,18 @@ internal unsafe partial class Module1
         return 0;
     }
 
+    internal static bool id() 
+    {
+        // This module always has per-process state: the exit list that _initatexit_m makes.
+        return true;
+    }
+
+    internal static bool ie() 
+    {
+        // The native start is this module's own to do when no DllMain has set a reason.
+        return !hx();
+    }
+
     internal static bool ig() 
     {
         // && binds tighter than ||, so the uninitialized check applies only to the second clause.
@@ -118,6 +192,29 @@ internal unsafe partial class Module1
     internal static bool ih() 
     {
         return cy;
+    }
+
+    /// <summary>
+    /// The default domain's start: the per-process state, then the native start, each once.
+    /// Afterwards ih() says that the default domain needs taking down.
+    /// </summary>
+    internal static void ii() 
+    {
+        if (id() && !cx)
+        {
+            _initatexit_m();
+            cx = true;
+        }
+        if (ie() && !cz)
+        {
+            if (__native_startup_state == __enative_startup_state.__uninitialized)
+            {
+                __native_startup_state = __enative_startup_state.__initialized;
+                di = true;
+            }
+            cz = true;
+        }
+        cy = true;
     }
 
     internal static void ij() 
@@ -170,9 +267,78 @@ internal unsafe partial class Module1
         nw(new EventHandler(jc));
     }
 
+    /// <summary>
+    /// The module's initialize. cp is set last, so jc takes down only a module that started.
+    /// </summary>
+    internal unsafe static void iy(
+        b.LanguageSupport* c) 
+    {
+        ck = AppDomain.CurrentDomain.IsDefaultAppDomain();
+        if (ig())
+        {
+            it(c);
+        }
+        _initatexit_app_domain();
+        ix(c);
+        cp = 1;
+    }
+
     internal static void iz() 
     {
         _app_exit_callback();
+    }
+
+    /// <summary>
+    /// Runs the per-domain exit list, frees it and gives back the lock count that jy took for it.
+    /// </summary>
+    internal unsafe static void _app_exit_callback() 
+    {
+        if (__onexitbegin_app_domain != null)
+        {
+            _run_exit_list(ref __onexitbegin_app_domain, ref __onexitend_app_domain);
+            __exit_list_size_app_domain = 0;
+            jt();
+        }
+    }
+
+    /// <summary>
+    /// Runs the per-process exit list, frees it and gives back the lock count that jy took for it.
+    /// </summary>
+    internal unsafe static void _exit_callback() 
+    {
+        if (dn != null)
+        {
+            _run_exit_list(ref dn, ref dp);
+            dm = 0;
+            jz();
+        }
+    }
+
+    /// <summary>
+    /// Calls the entries of an encoded exit list newest first, then frees its block (from
+    /// Marshal.AllocHGlobal) and clears both ends. Each slot holds an encoded delegate*&lt;void&gt;.
+    /// </summary>
+    internal unsafe static void _run_exit_list(
+        ref void* begin, 
+        ref void* end) 
+    {
+        IntPtr* first;
+        first = (IntPtr*)_decode_pointer(begin);
+        IntPtr* p;
+        p = (IntPtr*)_decode_pointer(end);
+        while (p > first)
+        {
+            p = p - 1;
+            delegate*<void> callback;
+            callback = (delegate*<void>)_decode_pointer((void*)*p);
+            if (callback != null)
+            {
+                callback();
+            }
+        }
+        Marshal.FreeHGlobal((IntPtr)first);
+        begin = null;
+        end = null;
     }
 
     /// <summary>
@@ -192,6 +358,18 @@ internal unsafe partial class Module1
         }
         cz = false;
         return 0;
+    }
+
+    /// <summary>
+    /// After the last domain: the default domain is taken down through ja, once.
+    /// </summary>
+    internal unsafe static void jb() 
+    {
+        if (ih())
+        {
+            ja(null);
+            cy = false;
+        }
     }
 
     [PrePrepareMethod]
@@ -367,6 +545,41 @@ internal unsafe partial class Module1
         // dq is cleared before jo stores the new value.
         dq = (void*)0;
         jo(value);
+    }
+
+    [DebuggerStepThrough]
+    internal unsafe static void jo(
+        object value) 
+    {
+        // dq keeps the handle's value, which jm turns back into the handle.
+        dq = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
+    }
+
+    [DebuggerStepThrough]
+    internal unsafe static object jp() 
+    {
+        object RETVAL;
+        RETVAL = null;
+        ValueType h;
+        h = jm();
+        if (h != null)
+        {
+            RETVAL = ((GCHandle)h).Target;
+        }
+        return RETVAL;
+    }
+
+    [DebuggerStepThrough]
+    internal unsafe static void jq() 
+    {
+        // Frees the handle that jo made, once: dq is cleared with it.
+        ValueType h;
+        h = jm();
+        if (h != null)
+        {
+            ((GCHandle)h).Free();
+            dq = (void*)0;
+        }
     }
 
     [DebuggerStepThrough]
@@ -905,6 +1118,18 @@ internal unsafe partial class Module1
         IUnknown* pDispInterface) 
     {
         return pDispInterface;
+    }
+
+    internal unsafe static void mp(
+        ISecurityInformation_Printer* c) 
+    {
+        // Releases the six strings at 8 to 28; the block itself is ms's to free.
+        oa((OString*)((long)c + 8));
+        oa((OString*)((long)c + 12));
+        oa((OString*)((long)c + 16));
+        oa((OString*)((long)c + 20));
+        oa((OString*)((long)c + 24));
+        oa((OString*)((long)c + 28));
     }
 
     internal unsafe static uint mq(

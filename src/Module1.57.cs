@@ -8,8 +8,10 @@ internal partial class Module1
     /// <summary>
     /// Reports the given message as a fatal error.
     /// </summary>
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public extern static void nt(string p0);
+    public static void nt(
+        string p0) 
+    {
+        throw new System.Exception(p0);
+    }
 }

@@ -9,8 +9,11 @@ internal unsafe partial class Module1
     /// <summary>
     /// Reports the message together with the exception that caused it.
     /// </summary>
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public extern static void nt(string p0, System.Exception p1);
+    public static void nt(
+        string p0, 
+        System.Exception p1) 
+    {
+        throw new System.Exception(p0, p1);
+    }
 }

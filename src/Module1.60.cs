@@ -9,8 +9,12 @@ internal partial class Module1
     /// <summary>
     /// The first exception is the original and the second arose during cleanup.
     /// </summary>
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public extern static void nv(System.Exception p0, System.Exception p1);
+    public static void nv(
+        System.Exception p0, 
+        System.Exception p1) 
+    {
+        // Both travel on as the inner exceptions, the original first.
+        throw new AggregateException(p0, p1);
+    }
 }

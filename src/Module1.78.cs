@@ -8,7 +8,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Allocation must be paired with delete.
     /// </summary>
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+    [DllImport("msvcr120.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void* @new(uint p0);

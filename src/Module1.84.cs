@@ -8,7 +8,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// The result must be decoded with _decode_pointer before use.
     /// </summary>
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+    [DllImport("msvcr120.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void* _encode_pointer(void* p0);

@@ -8,7 +8,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Reverses _encode_pointer. Any other value gives garbage.
     /// </summary>
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+    [DllImport("msvcr120.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void* _decode_pointer(void* p0);

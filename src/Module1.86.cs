@@ -8,7 +8,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Returns the encoded form of null, for comparing with stored values.
     /// </summary>
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+    [DllImport("msvcr120.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void* _encoded_null();

@@ -8,7 +8,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Takes a single untyped pointer and returns nothing.
     /// </summary>
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+    [DllImport("msvcr120.dll", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void of(void* p0);

@@ -9,8 +9,12 @@ internal partial class Module1
     /// <summary>
     /// Registers the handler that runs when the module unloads.
     /// </summary>
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public extern static void nw(EventHandler p0);
+    public static void nw(
+        EventHandler p0) 
+    {
+        // The domain's unload and the process's exit both call it; jc lets only the first through.
+        AppDomain.CurrentDomain.DomainUnload += p0;
+        AppDomain.CurrentDomain.ProcessExit += p0;
+    }
 }

@@ -1,0 +1,9 @@
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// A dialog template: its style first (ns).
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Size = 18)]
+internal struct DLGTEMPLATE
+{
+}

@@ -1,0 +1,9 @@
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// An array of OString: the element block at 4, the count at 8 (kn, kp).
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Size = 20)]
+internal struct OStringArray
+{
+}

@@ -1,0 +1,8 @@
+/// <summary>
+/// How far the module's native start has come (ig, ii, ja).
+/// </summary>
+internal enum __enative_startup_state
+{
+    __uninitialized = 0,
+    __initialized,
+}

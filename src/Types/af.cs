@@ -1,0 +1,9 @@
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// The driver-interface holder: a DriverInterface pointer in a 4-byte slot (lt, lv).
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Size = 4)]
+internal struct af
+{
+}

@@ -1,0 +1,13 @@
+using System.Runtime.InteropServices;
+
+namespace b
+{
+    /// <summary>
+    /// The module's start-up helper: its first 4 bytes hold the handle of the message that a
+    /// failed start reports (jf, jh to jk).
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
+    internal struct LanguageSupport
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace b
+{
+    /// <summary>
+    /// Marks this module, so that ka finds its handle.
+    /// </summary>
+    internal class ThisModule
+    {
+    }
+}

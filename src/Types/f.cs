@@ -1,0 +1,9 @@
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// The message holder inside LanguageSupport: a GCHandle value in its first 4 bytes (jh to jk).
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Size = 4)]
+internal struct f
+{
+}

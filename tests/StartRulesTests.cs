@@ -1,0 +1,113 @@
+using System;
+using Xunit;
+
+/// <summary>
+/// The rules that the start and stop rest on. Each test puts back the module's state it changed.
+/// </summary>
+public unsafe class StartRulesTests
+{
+    [Fact]
+    public void LockCountCreatesTheLockOnceAndReleasesItAtZero()
+    {
+        void* savedLock = Module1.dq;
+        int savedCount = Module1.dr;
+        try
+        {
+            Module1.dq = null;
+            Module1.dr = 7;
+            Module1.js();
+            object held = Module1.jp();
+            Assert.NotNull(held);
+            Assert.Equal(1, Module1.dr);
+            Assert.True(Module1.jy());
+            Assert.Same(held, Module1.jp());
+            Assert.Equal(2, Module1.dr);
+            Module1.jt();
+            Assert.Same(held, Module1.jp());
+            Module1.jz();
+            Assert.Equal(0, Module1.dr);
+            Assert.Null(Module1.jp());
+            Assert.True(Module1.dq == null);
+        }
+        finally
+        {
+            Module1.dq = savedLock;
+            Module1.dr = savedCount;
+        }
+    }
+
+    [Theory]
+    [InlineData(uint.MaxValue, uint.MaxValue, true)]
+    [InlineData(1u, 0u, true)]
+    [InlineData(2u, uint.MaxValue, true)]
+    [InlineData(0u, uint.MaxValue, false)]
+    [InlineData(1u, uint.MaxValue, false)]
+    public void IbIsFalseOnlyForAnUnsetVcclritReasonAndADllMainReasonOf0Or1(uint dllmain, uint vcclrit, bool expected)
+    {
+        uint savedDllmain = Module1.__native_dllmain_reason;
+        uint savedVcclrit = Module1.__native_vcclrit_reason;
+        try
+        {
+            Module1.__native_dllmain_reason = dllmain;
+            Module1.__native_vcclrit_reason = vcclrit;
+            Assert.Equal(expected, Module1.ib());
+        }
+        finally
+        {
+            Module1.__native_dllmain_reason = savedDllmain;
+            Module1.__native_vcclrit_reason = savedVcclrit;
+        }
+    }
+
+    [Theory]
+    [InlineData(false, true, uint.MaxValue, false, true)]
+    [InlineData(true, false, uint.MaxValue, true, true)]
+    [InlineData(true, false, uint.MaxValue, false, false)]
+    [InlineData(true, false, 1u, true, false)]
+    [InlineData(true, true, uint.MaxValue, true, false)]
+    public void IgAsksForTheDefaultDomainStartWhileAPartIsNotSetUp(bool cx, bool cz, uint dllmain, bool uninitialized, bool expected)
+    {
+        bool savedCx = Module1.cx;
+        bool savedCz = Module1.cz;
+        uint savedDllmain = Module1.__native_dllmain_reason;
+        __enative_startup_state savedState = Module1.__native_startup_state;
+        try
+        {
+            Module1.cx = cx;
+            Module1.cz = cz;
+            Module1.__native_dllmain_reason = dllmain;
+            Module1.__native_startup_state = uninitialized
+                ? __enative_startup_state.__uninitialized
+                : __enative_startup_state.__initialized;
+            Assert.Equal(expected, Module1.ig());
+        }
+        finally
+        {
+            Module1.cx = savedCx;
+            Module1.cz = savedCz;
+            Module1.__native_dllmain_reason = savedDllmain;
+            Module1.__native_startup_state = savedState;
+        }
+    }
+
+    [Fact]
+    public void UnloadLeavesAModuleThatNeverStarted()
+    {
+        int savedCp = Module1.cp;
+        int savedCf = Module1.cf;
+        int savedDa = Module1.da;
+        try
+        {
+            Module1.cp = 0;
+            Module1.cf = 0;
+            Module1.jc(null, EventArgs.Empty);
+            Assert.Equal(0, Module1.cf);
+            Assert.Equal(savedDa, Module1.da);
+        }
+        finally
+        {
+            Module1.cp = savedCp;
+            Module1.cf = savedCf;
+        }
+    }
+}
