@@ -6,9 +6,15 @@ using System.Windows.Forms;
 internal unsafe partial class Module1
 {
     /// <summary>
-    /// Has no DllImport, so it binds inside the unmanaged image.
+    /// Releases the array's element block (at 4), a block from new, and clears it and the count
+    /// (at 8). ou, oy and pf hand their arrays, which have the same layout, on to it.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    public extern static void os(ak* p0);
+    public static void os(
+        ak* p0) 
+    {
+        delete((void*)*(int*)((long)p0 + 4));
+        *(int*)((long)p0 + 4) = 0;
+        *(int*)((long)p0 + 8) = 0;
+    }
 }

@@ -6,9 +6,12 @@ using System.Windows.Forms;
 internal unsafe partial class Module1
 {
     /// <summary>
-    /// Has no DllImport, so it binds inside the unmanaged image.
+    /// Releases the array's element block, as os does for the same layout.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    public extern static void ou(al* p0);
+    public static void ou(
+        al* p0) 
+    {
+        os((ak*)p0);
+    }
 }

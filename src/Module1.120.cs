@@ -6,10 +6,15 @@ using System.Windows.Forms;
 internal unsafe partial class Module1
 {
     /// <summary>
-    /// Returns a one-byte bool. nf negates it.
+    /// True when the string has a text buffer. Returns a one-byte bool. nf negates it.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [return: MarshalAs(UnmanagedType.U1)]
-    public extern static bool pj(OString* p0);
+    public static bool pj(
+        OString* p0) 
+    {
+        bool RETVAL;
+        RETVAL = ny(p0) != null;
+        return RETVAL;
+    }
 }

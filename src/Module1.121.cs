@@ -6,10 +6,15 @@ using System.Windows.Forms;
 internal unsafe partial class Module1
 {
     /// <summary>
-    /// Returns a one-byte bool. nf negates it.
+    /// True when the string has characters. Returns a one-byte bool. nf negates it.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [return: MarshalAs(UnmanagedType.U1)]
-    public extern static bool pk(OString* p0);
+    public static bool pk(
+        OString* p0) 
+    {
+        bool RETVAL;
+        RETVAL = pj(p0) && *ny(p0) != 0;
+        return RETVAL;
+    }
 }

@@ -6,9 +6,33 @@ using System.Windows.Forms;
 internal unsafe partial class Module1
 {
     /// <summary>
-    /// Has no DllImport. Used by the nm to nr setters.
+    /// Copies the UTF-16 text p1 into a block from new and releases the old text; an empty or
+    /// null p1 leaves the string with no text. Used by the nm to nr setters.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    public extern static OString* pl(OString* p0, char* p1);
+    public static OString* pl(
+        OString* p0, 
+        char* p1) 
+    {
+        OString* RETVAL;
+        char* p;
+        p = null;
+        if (p1 != null && *p1 != 0)
+        {
+            // n counts the characters and the terminator.
+            int n;
+            n = 1;
+            while (p1[n - 1] != 0)
+            {
+                n = n + 1;
+            }
+            p = (char*)@new((uint)n * 2);
+            System.Buffer.MemoryCopy(p1, p, (long)n * 2, (long)n * 2);
+        }
+        // The copy is made before the old text is released, so p1 may point into it.
+        oa(p0);
+        *(int*)p0 = (int)p;
+        RETVAL = p0;
+        return RETVAL;
+    }
 }

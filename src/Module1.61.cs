@@ -6,9 +6,14 @@ using System.Windows.Forms;
 internal unsafe partial class Module1
 {
     /// <summary>
-    /// Has no DllImport, so it binds inside the unmanaged image.
+    /// The string's text buffer, from its 4-byte slot; null when the string has no text.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    public extern static unsafe char* ny(OString* p0);
+    public static unsafe char* ny(
+        OString* p0) 
+    {
+        char* RETVAL;
+        RETVAL = (char*)*(int*)p0;
+        return RETVAL;
+    }
 }

@@ -6,9 +6,14 @@ using System.Windows.Forms;
 internal partial class Module1
 {
     /// <summary>
-    /// Has no DllImport, so it binds inside the unmanaged image.
+    /// The buffer's data block, from its 4-byte slot at 0.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-    public extern static unsafe void* od(OVariableBufferBase* p0);
+    public static unsafe void* od(
+        OVariableBufferBase* p0) 
+    {
+        void* RETVAL;
+        RETVAL = (void*)*(int*)p0;
+        return RETVAL;
+    }
 }

@@ -6,9 +6,14 @@ using System.Windows.Forms;
 internal unsafe partial class Module1
 {
     /// <summary>
-    /// Has no DllImport, so it binds inside the unmanaged image.
+    /// Releases the buffer's data block, a block from new, and clears its data and size.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-    public extern static void og(OVariableBufferBase* p0);
+    public static void og(
+        OVariableBufferBase* p0) 
+    {
+        delete(od(p0));
+        *(int*)p0 = 0;
+        *(int*)((long)p0 + 4) = 0;
+    }
 }

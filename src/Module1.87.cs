@@ -6,9 +6,13 @@ using System.Windows.Forms;
 internal unsafe partial class Module1
 {
     /// <summary>
-    /// Has no DllImport, so it binds inside the unmanaged image.
+    /// Releases the string's text, a block from new, and leaves the string with no text.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    public extern static void oa(OString* p0);
+    public static void oa(
+        OString* p0) 
+    {
+        delete(ny(p0));
+        *(int*)p0 = 0;
+    }
 }

@@ -6,9 +6,13 @@ using System.Windows.Forms;
 internal unsafe partial class Module1
 {
     /// <summary>
-    /// Has no DllImport, so it binds inside the unmanaged image.
+    /// Releases the critical section: frees the handle of its lock object and clears its slot,
+    /// as ji does for the same 4-byte handle slot.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    public extern static void oo(OCriticalSection* p0);
+    public static void oo(
+        OCriticalSection* p0) 
+    {
+        ji((f*)p0);
+    }
 }

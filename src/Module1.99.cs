@@ -6,9 +6,22 @@ using System.Windows.Forms;
 internal unsafe partial class Module1
 {
     /// <summary>
-    /// Has no DllImport. The uint and the double match the fields read by kz and la.
+    /// Builds an odometer: the count at 0 and the value at 8, which kz and la read, and the
+    /// critical section at 16, the handle of a new lock object, which lq releases.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    public extern static PrinterOdometer* oq(PrinterOdometer* p0, uint p1, double p2);
+    public static PrinterOdometer* oq(
+        PrinterOdometer* p0, 
+        uint p1, 
+        double p2) 
+    {
+        PrinterOdometer* RETVAL;
+        *(uint*)p0 = p1;
+        *(double*)((long)p0 + 8) = p2;
+        System.IntPtr h;
+        h = (System.IntPtr)GCHandle.Alloc(new object());
+        *(int*)((long)p0 + 16) = (int)h.ToPointer();
+        RETVAL = p0;
+        return RETVAL;
+    }
 }

@@ -1,0 +1,36 @@
+using System;
+using System.Runtime.InteropServices;
+using Xunit;
+
+/// <summary>
+/// The printer odometer and the driver-interface holder.
+/// </summary>
+public unsafe class OdometerAndDriverTests
+{
+    [Fact]
+    public void OdometerKeepsItsCountAndValueAndReleasesItsCriticalSection()
+    {
+        PrinterOdometer* c = (PrinterOdometer*)Blocks.New(sizeof(PrinterOdometer));
+        Assert.True(Module1.oq(c, 1234, 56.5) == c);
+        Assert.Equal(1234u, Module1.kz(c));
+        Assert.Equal(56.5, Module1.la(c));
+        int handle = *(int*)((long)c + 16);
+        Assert.NotNull(GCHandle.FromIntPtr(new IntPtr(handle)).Target);
+
+        Module1.lq(c);
+
+        Assert.Equal(0, *(int*)((long)c + 16));
+        Module1.delete(c);
+    }
+
+    [Fact]
+    public void DriverHolderGivesBackItsPointer()
+    {
+        int slot = 0;
+        af* holder = (af*)&slot;
+        DriverInterface* driver = (DriverInterface*)Blocks.New(4);
+        Assert.True(Module1.lt(holder, driver) == holder);
+        Assert.True(Module1.lv(holder) == driver);
+        Module1.delete(driver);
+    }
+}
