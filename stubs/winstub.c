@@ -86,3 +86,23 @@ void delete(void *block)
     char *p = (char *)block - HEADER;
     munmap(p, *(size_t *)p);
 }
+
+/* kernel32's InterlockedIncrement: atomic, returns the new value. */
+int InterlockedIncrement(int *p)
+{
+    return __atomic_add_fetch(p, 1, __ATOMIC_SEQ_CST);
+}
+
+/* Plain stand-ins of the window manager (user32) and GDI (gdi32): no window or GDI object exists
+ * here, so every handle is unknown, and Windows answers 0 for an unknown handle. */
+int SendMessageW(void *window, unsigned int message, unsigned int wparam, int lparam)
+{
+    (void)window, (void)message, (void)wparam, (void)lparam;
+    return 0;
+}
+
+int GetObjectW(void *object, int size, void *buffer)
+{
+    (void)object, (void)size, (void)buffer;
+    return 0;
+}
