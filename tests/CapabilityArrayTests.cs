@@ -21,14 +21,6 @@ public unsafe class CapabilityArrayTests
         return c;
     }
 
-    static void AssertReleased(void* c, void* elements)
-    {
-        Assert.Equal(0, *(int*)((long)c + 4));
-        Assert.Equal(0, *(int*)((long)c + 8));
-        Assert.False(Blocks.IsMapped(elements));
-        Module1.delete(c);
-    }
-
     [Fact]
     public void ArraysReachElementIAndReleaseTheirElements()
     {
@@ -44,21 +36,19 @@ public unsafe class CapabilityArrayTests
         Assert.Equal(4, Module1.mc(chars)[3]);
         Assert.Equal(3, Module1.mk(bytes)[2]);
 
-        void* e;
-        e = Module1.lw(ints);
+        void*[] arrays = { ints, ushorts, points, chars, bytes };
+        void*[] elements = { Module1.lw(ints), Module1.ly(ushorts), Module1.ma(points), Module1.mc(chars), Module1.mk(bytes) };
         Module1.lf(ints);
-        AssertReleased(ints, e);
-        e = Module1.ly(ushorts);
         Module1.li(ushorts);
-        AssertReleased(ushorts, e);
-        e = Module1.ma(points);
         Module1.lk(points);
-        AssertReleased(points, e);
-        e = Module1.mc(chars);
         Module1.lm(chars);
-        AssertReleased(chars, e);
-        e = Module1.mk(bytes);
         Module1.mi(bytes);
-        AssertReleased(bytes, e);
+        for (int i = 0; i < arrays.Length; i++)
+        {
+            Assert.Equal(0, *(int*)((long)arrays[i] + 4));
+            Assert.Equal(0, *(int*)((long)arrays[i] + 8));
+            Assert.False(Blocks.IsMapped(elements[i]));
+            Module1.delete(arrays[i]);
+        }
     }
 }
