@@ -20,7 +20,8 @@ internal unsafe partial class Module1
     internal static uint __exit_list_size_app_domain;
     /// <summary>
     /// Begin and end of the per-domain exit list, both encoded. They point at delegate*&lt;void&gt;
-    /// slots, but are kept as void*: Mono aborts on any field or element of type delegate*&lt;void&gt;*.
+    /// slots, but are kept as void*: Mono 6.8 aborts on a field of type delegate*&lt;void&gt;* and on
+    /// reading or writing through one, so the slots are read as IntPtr.
     /// </summary>
     [FixedAddressValueType]
     internal unsafe static void* __onexitbegin_app_domain;
