@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using Xunit;
 
 /// <summary>
@@ -109,5 +110,14 @@ public unsafe class StartRulesTests
             Module1.cp = savedCp;
             Module1.cf = savedCf;
         }
+    }
+
+    [Fact]
+    public void KbResolvesAMethodTokenInThisModuleToACallablePointer()
+    {
+        Assert.Equal(typeof(Module1).Module.ModuleHandle, Module1.ka());
+        int token = typeof(Module1).GetMethod("HRESULT_FROM_WIN32", BindingFlags.NonPublic | BindingFlags.Static).MetadataToken;
+        var resolved = (delegate*<uint, int>)Module1.kb((delegate*<void*>)(void*)(IntPtr)token);
+        Assert.Equal(Module1.HRESULT_FROM_WIN32(5), resolved(5));
     }
 }
