@@ -11,12 +11,7 @@ internal static unsafe class Program
     /// </summary>
     static void* New(int size)
     {
-        byte* p = (byte*)Module1.@new((uint)size);
-        for (int i = 0; i < size; i++)
-        {
-            p[i] = 0;
-        }
-        return p;
+        return Module1.memset(Module1.@new((uint)size), 0, (uint)size);
     }
 
     static void Set(OString* s, string text)

@@ -9,12 +9,7 @@ internal static unsafe class Blocks
 {
     internal static void* New(int size)
     {
-        byte* p = (byte*)Module1.@new((uint)size);
-        for (int i = 0; i < size; i++)
-        {
-            p[i] = 0;
-        }
-        return p;
+        return Module1.memset(Module1.@new((uint)size), 0, (uint)size);
     }
 
     internal static void Set(OString* s, string text)
