@@ -11,7 +11,7 @@ internal unsafe partial class Module1
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
     public static void os(
-        ak* p0) 
+        EightByteArray* p0) 
     {
         delete((void*)*(int*)((long)p0 + 4));
         *(int*)((long)p0 + 4) = 0;

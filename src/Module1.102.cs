@@ -10,5 +10,5 @@ internal unsafe partial class Module1
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    public extern static ak* ot(ak* p0);
+    public extern static EightByteArray* ot(EightByteArray* p0);
 }

@@ -10,5 +10,5 @@ internal unsafe partial class Module1
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    public extern static al* ov(al* p0);
+    public extern static TwoByteArray* ov(TwoByteArray* p0);
 }

@@ -10,5 +10,5 @@ internal unsafe partial class Module1
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    public extern static am* oz(am* p0);
+    public extern static FourByteArray* oz(FourByteArray* p0);
 }

@@ -11,5 +11,5 @@ internal unsafe partial class Module1
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [return: MarshalAs(UnmanagedType.U1)]
-    public extern static bool pd(PrinterHandle* p0, aa* p1);
+    public extern static bool pd(PrinterHandle* p0, PrinterInfoBuffer* p1);
 }

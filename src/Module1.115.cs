@@ -10,8 +10,8 @@ internal unsafe partial class Module1
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
     public static void pf(
-        bi* p0) 
+        OneByteArray* p0) 
     {
-        os((ak*)p0);
+        os((EightByteArray*)p0);
     }
 }

@@ -10,5 +10,5 @@ internal unsafe partial class Module1
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    public extern static bi* pg(bi* p0);
+    public extern static OneByteArray* pg(OneByteArray* p0);
 }

@@ -10,5 +10,5 @@ internal unsafe partial class Module1
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    public extern static void ph(bi* p0, int p1, int p2);
+    public extern static void ph(OneByteArray* p0, int p1, int p2);
 }

@@ -31,17 +31,17 @@ internal unsafe partial class Module1
     /// These fields keep a fixed address so unmanaged code can hold pointers to them.
     /// </summary>
     [FixedAddressValueType]
-    internal static b.Progress.State ci;
+    internal static CrtImplementationDetails.Progress.State ci;
     [FixedAddressValueType]
     internal unsafe static void* dq;
     [FixedAddressValueType]
     internal static int cf;
     [FixedAddressValueType]
-    internal static b.Progress.State cn;
+    internal static CrtImplementationDetails.Progress.State cn;
     [FixedAddressValueType]
-    internal static b.Progress.State cs;
+    internal static CrtImplementationDetails.Progress.State cs;
     [FixedAddressValueType]
-    internal static b.Progress.State cv;
+    internal static CrtImplementationDetails.Progress.State cv;
     [FixedAddressValueType]
     internal static int cp;
     [FixedAddressValueType]
@@ -95,7 +95,7 @@ internal unsafe partial class Module1
         io();
         ip();
         iq();
-        b.LanguageSupport l;
+        CrtImplementationDetails.LanguageSupport l;
         jf(&l);
         try
         {
@@ -254,17 +254,17 @@ internal unsafe partial class Module1
     }
 
     internal unsafe static void it(
-        b.LanguageSupport* c) 
+        CrtImplementationDetails.LanguageSupport* c) 
     {
-        jj((f*)c, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        jj((StringHandle*)c, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         ii();
     }
 
     [DebuggerStepThrough]
     internal unsafe static void ix(
-        b.LanguageSupport* c) 
+        CrtImplementationDetails.LanguageSupport* c) 
     {
-        jj((f*)c, "The C++ module failed to load during registration for the unload events.\n");
+        jj((StringHandle*)c, "The C++ module failed to load during registration for the unload events.\n");
         nw(new EventHandler(jc));
     }
 
@@ -272,7 +272,7 @@ internal unsafe partial class Module1
     /// The module's initialize. cp is set last, so jc takes down only a module that started.
     /// </summary>
     internal unsafe static void iy(
-        b.LanguageSupport* c) 
+        CrtImplementationDetails.LanguageSupport* c) 
     {
         ck = AppDomain.CurrentDomain.IsDefaultAppDomain();
         if (ig())
@@ -396,7 +396,7 @@ internal unsafe partial class Module1
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [DebuggerStepThrough]
     internal unsafe static void jd(
-        b.LanguageSupport* c, 
+        CrtImplementationDetails.LanguageSupport* c, 
         Exception innerException) 
     {
         // A failure during cleanup is reported together with the original exception.
@@ -421,7 +421,7 @@ internal unsafe partial class Module1
     [DebuggerStepThrough]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     internal unsafe static void je(
-        b.LanguageSupport* c) 
+        CrtImplementationDetails.LanguageSupport* c) 
     {
         bool h;
         h = false;
@@ -430,7 +430,7 @@ internal unsafe partial class Module1
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
-            jj((f*)c, "The C++ module failed to load.\n");
+            jj((StringHandle*)c, "The C++ module failed to load.\n");
             RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
@@ -451,27 +451,27 @@ internal unsafe partial class Module1
             }
             string s;
             // The message is read back from the handle set by jj.
-            s = jk((f*)c);
+            s = jk((StringHandle*)c);
             nt(s, ex);
         }
     }
 
-    internal unsafe static b.LanguageSupport* jf(
-        b.LanguageSupport* c) 
+    internal unsafe static CrtImplementationDetails.LanguageSupport* jf(
+        CrtImplementationDetails.LanguageSupport* c) 
     {
-        jh((f*)c);
+        jh((StringHandle*)c);
         return c;
     }
 
     internal unsafe static void jg(
-        b.LanguageSupport* c) 
+        CrtImplementationDetails.LanguageSupport* c) 
     {
-        ji((f*)c);
+        ji((StringHandle*)c);
     }
 
     [DebuggerStepThrough]
-    internal unsafe static f* jh(
-        f* c) 
+    internal unsafe static StringHandle* jh(
+        StringHandle* c) 
     {
         // The handle value is stored in the first 4 bytes of c, and ji, jj and jk read it from
         // there. Each handle must be freed exactly once, by ji.
@@ -483,7 +483,7 @@ internal unsafe partial class Module1
 
     [DebuggerStepThrough]
     internal unsafe static void ji(
-        f* c) 
+        StringHandle* c) 
     {
         IntPtr p;
         p = new IntPtr((void*)*(int*)c);
@@ -495,8 +495,8 @@ internal unsafe partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal unsafe static f* jj(
-        f* c, 
+    internal unsafe static StringHandle* jj(
+        StringHandle* c, 
         string t) 
     {
         IntPtr p;
@@ -509,7 +509,7 @@ internal unsafe partial class Module1
     }
 
     internal unsafe static string jk(
-        f* c) 
+        StringHandle* c) 
     {
         string RETVAL;
         IntPtr p;
@@ -711,7 +711,7 @@ internal unsafe partial class Module1
     [DebuggerStepThrough]
     internal static ModuleHandle ka() 
     {
-        return typeof(b.ThisModule).Module.ModuleHandle;
+        return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
     }
 
     [DebuggerStepThrough]
@@ -860,13 +860,13 @@ internal unsafe partial class Module1
     }
 
     internal unsafe static void ku(
-        o* c) 
+        JobInfoBuffer* c) 
     {
         og((OVariableBufferBase*)c);
     }
 
     internal unsafe static _JOB_INFO_2W* kw(
-        o* c) 
+        JobInfoBuffer* c) 
     {
         _JOB_INFO_2W* RETVAL;
         RETVAL = ky(c);
@@ -874,7 +874,7 @@ internal unsafe partial class Module1
     }
 
     internal unsafe static _JOB_INFO_2W* kx(
-        o* c) 
+        JobInfoBuffer* c) 
     {
         _JOB_INFO_2W* RETVAL;
         RETVAL = ky(c);
@@ -882,7 +882,7 @@ internal unsafe partial class Module1
     }
 
     internal unsafe static _JOB_INFO_2W* ky(
-        o* c) 
+        JobInfoBuffer* c) 
     {
         _JOB_INFO_2W* RETVAL;
         RETVAL = (_JOB_INFO_2W*)od((OVariableBufferBase*)c);
@@ -907,33 +907,33 @@ internal unsafe partial class Module1
     }
 
     internal unsafe static void lc(
-        aa* c) 
+        PrinterInfoBuffer* c) 
     {
         og((OVariableBufferBase*)c);
     }
 
     internal unsafe static void lf(
-        ab* c) 
+        IntArray* c) 
     {
-        oy((am*)c);
+        oy((FourByteArray*)c);
     }
 
     internal unsafe static void li(
-        ac* c) 
+        UShortArray* c) 
     {
-        ou((al*)c);
+        ou((TwoByteArray*)c);
     }
 
     internal unsafe static void lk(
-        ad* c) 
+        PointArray* c) 
     {
-        os((ak*)c);
+        os((EightByteArray*)c);
     }
 
     internal unsafe static void lm(
-        ae* c) 
+        CharArray* c) 
     {
-        ou((al*)c);
+        ou((TwoByteArray*)c);
     }
 
     internal unsafe static void lq(
@@ -944,7 +944,7 @@ internal unsafe partial class Module1
     }
 
     internal unsafe static _PRINTER_INFO_2W* lr(
-        aa* c) 
+        PrinterInfoBuffer* c) 
     {
         _PRINTER_INFO_2W* RETVAL;
         RETVAL = md(c);
@@ -952,15 +952,15 @@ internal unsafe partial class Module1
     }
 
     internal unsafe static _PRINTER_INFO_2W* ls(
-        aa* c) 
+        PrinterInfoBuffer* c) 
     {
         _PRINTER_INFO_2W* RETVAL;
         RETVAL = md(c);
         return RETVAL;
     }
 
-    internal unsafe static af* lt(
-        af* c, 
+    internal unsafe static DriverInterfaceHolder* lt(
+        DriverInterfaceHolder* c, 
         DriverInterface* p) 
     {
         *(int*)c = (int)p;
@@ -968,7 +968,7 @@ internal unsafe partial class Module1
     }
 
     internal unsafe static DriverInterface* lv(
-        af* c) 
+        DriverInterfaceHolder* c) 
     {
         DriverInterface* RETVAL;
         RETVAL = (DriverInterface*)*(int*)c;
@@ -976,7 +976,7 @@ internal unsafe partial class Module1
     }
 
     internal unsafe static int* lw(
-        ab* c) 
+        IntArray* c) 
     {
         int* RETVAL;
         RETVAL = (int*)*(int*)((long)c + 4);
@@ -984,7 +984,7 @@ internal unsafe partial class Module1
     }
 
     internal unsafe static int* lx(
-        ab* c, 
+        IntArray* c, 
         int i) 
     {
         int* RETVAL;
@@ -993,7 +993,7 @@ internal unsafe partial class Module1
     }
 
     internal unsafe static ushort* ly(
-        ac* c) 
+        UShortArray* c) 
     {
         ushort* RETVAL;
         RETVAL = (ushort*)*(int*)((long)c + 4);
@@ -1001,7 +1001,7 @@ internal unsafe partial class Module1
     }
 
     internal unsafe static ushort* lz(
-        ac* c, 
+        UShortArray* c, 
         int i) 
     {
         ushort* RETVAL;
@@ -1010,7 +1010,7 @@ internal unsafe partial class Module1
     }
 
     internal unsafe static tagPOINT* ma(
-        ad* c) 
+        PointArray* c) 
     {
         tagPOINT* RETVAL;
         RETVAL = (tagPOINT*)*(int*)((long)c + 4);
@@ -1018,7 +1018,7 @@ internal unsafe partial class Module1
     }
 
     internal unsafe static tagPOINT* mb(
-        ad* c, 
+        PointArray* c, 
         int i) 
     {
         tagPOINT* RETVAL;
@@ -1027,7 +1027,7 @@ internal unsafe partial class Module1
     }
 
     internal unsafe static char* mc(
-        ae* c) 
+        CharArray* c) 
     {
         char* RETVAL;
         RETVAL = (char*)*(int*)((long)c + 4);
@@ -1035,7 +1035,7 @@ internal unsafe partial class Module1
     }
 
     internal unsafe static _PRINTER_INFO_2W* md(
-        aa* c) 
+        PrinterInfoBuffer* c) 
     {
         _PRINTER_INFO_2W* RETVAL;
         RETVAL = (_PRINTER_INFO_2W*)od((OVariableBufferBase*)c);
@@ -1043,7 +1043,7 @@ internal unsafe partial class Module1
     }
 
     internal unsafe static int* me(
-        ab* c, 
+        IntArray* c, 
         int i) 
     {
         int* RETVAL;
@@ -1053,7 +1053,7 @@ internal unsafe partial class Module1
     }
 
     internal unsafe static ushort* mf(
-        ac* c, 
+        UShortArray* c, 
         int i) 
     {
         ushort* RETVAL;
@@ -1063,7 +1063,7 @@ internal unsafe partial class Module1
     }
 
     internal unsafe static tagPOINT* mg(
-        ad* c, 
+        PointArray* c, 
         int i) 
     {
         tagPOINT* RETVAL;
@@ -1084,13 +1084,13 @@ internal unsafe partial class Module1
     }
 
     internal unsafe static void mi(
-        ar* c) 
+        ByteArray* c) 
     {
-        pf((bi*)c);
+        pf((OneByteArray*)c);
     }
 
     internal unsafe static byte* mk(
-        ar* c) 
+        ByteArray* c) 
     {
         byte* RETVAL;
         RETVAL = (byte*)*(int*)((long)c + 4);

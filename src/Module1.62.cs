@@ -29,6 +29,6 @@ internal unsafe partial class Module1
             oa(kn(a, i));
         }
         // The string array has the layout of the other arrays: its element block goes as theirs.
-        os((ak*)a);
+        os((EightByteArray*)a);
     }
 }

@@ -10,5 +10,5 @@ internal unsafe partial class Module1
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    public extern static unsafe void pa(am* p0, int p1, int p2);
+    public extern static unsafe void pa(FourByteArray* p0, int p1, int p2);
 }

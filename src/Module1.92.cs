@@ -11,5 +11,5 @@ internal unsafe partial class Module1
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [return: MarshalAs(UnmanagedType.U1)]
-    public extern static bool oi(PrinterHandle* p0, int p1, o* p2);
+    public extern static bool oi(PrinterHandle* p0, int p1, JobInfoBuffer* p2);
 }

@@ -13,6 +13,6 @@ internal unsafe partial class Module1
     public static void oo(
         OCriticalSection* p0) 
     {
-        ji((f*)p0);
+        ji((StringHandle*)p0);
     }
 }

@@ -8,11 +8,11 @@ public unsafe class BufferTests
     [Fact]
     public void BuffersGiveTheirDataAndReleaseIt()
     {
-        o* job = (o*)Blocks.New(sizeof(o));
+        JobInfoBuffer* job = (JobInfoBuffer*)Blocks.New(sizeof(JobInfoBuffer));
         void* jobData = Blocks.New(64);
         *(int*)job = (int)jobData;
         *(int*)((long)job + 4) = 64;
-        aa* printer = (aa*)Blocks.New(sizeof(aa));
+        PrinterInfoBuffer* printer = (PrinterInfoBuffer*)Blocks.New(sizeof(PrinterInfoBuffer));
         void* printerData = Blocks.New(128);
         *(int*)printer = (int)printerData;
         *(int*)((long)printer + 4) = 128;

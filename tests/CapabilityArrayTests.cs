@@ -24,11 +24,11 @@ public unsafe class CapabilityArrayTests
     [Fact]
     public void ArraysReachElementIAndReleaseTheirElements()
     {
-        ab* ints = (ab*)Array(4, 4);
-        ac* ushorts = (ac*)Array(4, 2);
-        ad* points = (ad*)Array(4, 8);
-        ae* chars = (ae*)Array(4, 2);
-        ar* bytes = (ar*)Array(4, 1);
+        IntArray* ints = (IntArray*)Array(4, 4);
+        UShortArray* ushorts = (UShortArray*)Array(4, 2);
+        PointArray* points = (PointArray*)Array(4, 8);
+        CharArray* chars = (CharArray*)Array(4, 2);
+        ByteArray* bytes = (ByteArray*)Array(4, 1);
 
         Assert.Equal(4, *Module1.lx(ints, 3));
         Assert.Equal(3, *Module1.lz(ushorts, 2));

@@ -27,7 +27,7 @@ public unsafe class OdometerAndDriverTests
     public void DriverHolderGivesBackItsPointer()
     {
         int slot = 0;
-        af* holder = (af*)&slot;
+        DriverInterfaceHolder* holder = (DriverInterfaceHolder*)&slot;
         DriverInterface* driver = (DriverInterface*)Blocks.New(4);
         Assert.True(Module1.lt(holder, driver) == holder);
         Assert.True(Module1.lv(holder) == driver);

@@ -4,6 +4,6 @@ using System.Runtime.InteropServices;
 /// A printer-info buffer, built on OVariableBufferBase.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct aa
+internal struct PrinterInfoBuffer
 {
 }

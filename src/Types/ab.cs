@@ -1,9 +1,9 @@
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// An array of ints, an am.
+/// An array of ints, a FourByteArray.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 20)]
-internal struct ab
+internal struct IntArray
 {
 }

@@ -1,9 +1,9 @@
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// An array of ushorts, an al.
+/// An array of ushorts, a TwoByteArray.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 20)]
-internal struct ac
+internal struct UShortArray
 {
 }

@@ -1,9 +1,9 @@
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// An array of POINTs, an ak.
+/// An array of POINTs, an EightByteArray.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 20)]
-internal struct ad
+internal struct PointArray
 {
 }

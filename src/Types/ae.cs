@@ -1,9 +1,9 @@
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// An array of chars, an al.
+/// An array of chars, a TwoByteArray.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 20)]
-internal struct ae
+internal struct CharArray
 {
 }

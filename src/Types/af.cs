@@ -4,6 +4,6 @@ using System.Runtime.InteropServices;
 /// The driver-interface holder: a DriverInterface pointer in a 4-byte slot (lt, lv).
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 4)]
-internal struct af
+internal struct DriverInterfaceHolder
 {
 }

@@ -4,6 +4,6 @@ using System.Runtime.InteropServices;
 /// An array of 8-byte elements: the element block at 4, the count at 8.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 20)]
-internal struct ak
+internal struct EightByteArray
 {
 }

@@ -1,9 +1,9 @@
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// An array of bytes, a bi.
+/// An array of bytes, a OneByteArray.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 20)]
-internal struct ar
+internal struct ByteArray
 {
 }

@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 
-namespace b
+namespace CrtImplementationDetails
 {
     /// <summary>
     /// The module's start-up helper: its first 4 bytes hold the handle of the message that a

@@ -1,4 +1,4 @@
-namespace b
+namespace CrtImplementationDetails
 {
     /// <summary>
     /// The progress of one part of the module's start (ci, cn, cs, cv).

@@ -4,6 +4,6 @@ using System.Runtime.InteropServices;
 /// The message holder inside LanguageSupport: a GCHandle value in its first 4 bytes (jh to jk).
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 4)]
-internal struct f
+internal struct StringHandle
 {
 }

@@ -4,6 +4,6 @@ using System.Runtime.InteropServices;
 /// A job-info buffer, built on OVariableBufferBase.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct o
+internal struct JobInfoBuffer
 {
 }
