@@ -18,14 +18,14 @@ internal static unsafe class Program
     {
         fixed (char* t = text)
         {
-            Module1.pl(s, t);
+            Module1.AssignString(s, t);
         }
     }
 
     static void Main()
     {
         // Touching Module1 runs its static constructor, the module's start.
-        Console.WriteLine("module initialized: " + (Module1.cp == 1));
+        Console.WriteLine("module initialized: " + (Module1.initialized == 1));
 
         PrinterInfo* printer = (PrinterInfo*)New(sizeof(PrinterInfo));
         Set(Module1.kc(printer), "Office Laser");
@@ -33,28 +33,29 @@ internal static unsafe class Program
         OStringArray* ports = Module1.ki(printer);
         *(int*)((long)ports + 4) = (int)New(2 * sizeof(OString));
         *(int*)((long)ports + 8) = 2;
-        Set(Module1.kn(ports, 0), "LPT1:");
-        Set(Module1.kn(ports, 1), "USB001");
-        Console.WriteLine("first name: " + Module1.km(Module1.kc(printer)));
-        Console.WriteLine("second name: " + Module1.km(Module1.kd(printer)));
-        for (int i = 0; i < Module1.kp(ports); i++)
+        Set(Module1.StringArrayElementAt(ports, 0), "LPT1:");
+        Set(Module1.StringArrayElementAt(ports, 1), "USB001");
+        Console.WriteLine("first name: " + Module1.ManagedString(Module1.kc(printer)));
+        Console.WriteLine("second name: " + Module1.ManagedString(Module1.kd(printer)));
+        for (int i = 0; i < Module1.StringArrayCount(ports); i++)
         {
-            Console.WriteLine("port " + i + ": " + Module1.km(Module1.kn(ports, i)));
+            Console.WriteLine("port " + i + ": "
+                + Module1.ManagedString(Module1.StringArrayElementAt(ports, i)));
         }
-        Module1.kl(printer, 1);
+        Module1.DeletePrinterInfo(printer, 1);
 
         ISecurityInformation_Printer* security = (ISecurityInformation_Printer*)New(sizeof(ISecurityInformation_Printer));
         fixed (char* server = "", name = "Office Laser")
         {
-            Module1.nm(security, server);
-            Module1.nn(security, name);
+            Module1.SetServerName(security, server);
+            Module1.SetObjectName(security, name);
         }
         byte* info = stackalloc byte[sizeof(_SI_OBJECT_INFO)];
-        Module1.mu(security, (_SI_OBJECT_INFO*)info);
+        Module1.GetObjectInformation(security, (_SI_OBJECT_INFO*)info);
         Console.WriteLine("security page flags: 0x" + (*(int*)info).ToString("X"));
         Console.WriteLine("server name passed: " + (*(int*)(info + 8) != 0));
         Console.WriteLine("object name: " + new string((char*)*(int*)(info + 12)));
-        Module1.ms(security, 1);
+        Module1.DeleteSecurityInformation(security, 1);
 
         Console.WriteLine("HRESULT_FROM_WIN32(5): 0x" + Module1.HRESULT_FROM_WIN32(5).ToString("X8"));
     }

@@ -6,11 +6,12 @@ using System.Windows.Forms;
 internal unsafe partial class Module1
 {
     /// <summary>
-    /// Releases the array's element block (at 4), a block from new, and clears it and the count
-    /// (at 8). ou, oy and pf hand their arrays, which have the same layout, on to it.
+    /// Releases the array's element block (at 4), a block from new, and clears it and the count (at
+    /// 8). ReleaseTwoByteArray, ReleaseFourByteArray and ReleaseOneByteArray hand their arrays,
+    /// which have the same layout, on to it.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    public static void os(
+    public static void ReleaseEightByteArray(
         EightByteArray* p0) 
     {
         delete((void*)*(int*)((long)p0 + 4));

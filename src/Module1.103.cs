@@ -6,12 +6,12 @@ using System.Windows.Forms;
 internal unsafe partial class Module1
 {
     /// <summary>
-    /// Releases the array's element block, as os does for the same layout.
+    /// Releases the array's element block, as ReleaseEightByteArray does for the same layout.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    public static void ou(
+    public static void ReleaseTwoByteArray(
         TwoByteArray* p0) 
     {
-        os((EightByteArray*)p0);
+        ReleaseEightByteArray((EightByteArray*)p0);
     }
 }

@@ -6,15 +6,15 @@ using System.Windows.Forms;
 internal unsafe partial class Module1
 {
     /// <summary>
-    /// True when the string has a text buffer. Returns a one-byte bool. nf negates it.
+    /// True when the string has a text buffer. Returns a one-byte bool. StringIsEmpty negates it.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool pj(
+    public static bool StringHasBuffer(
         OString* p0) 
     {
         bool RETVAL;
-        RETVAL = ny(p0) != null;
+        RETVAL = StringBuffer(p0) != null;
         return RETVAL;
     }
 }

@@ -6,15 +6,15 @@ using System.Windows.Forms;
 internal unsafe partial class Module1
 {
     /// <summary>
-    /// True when the string has characters. Returns a one-byte bool. nf negates it.
+    /// True when the string has characters. Returns a one-byte bool. StringIsEmpty negates it.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool pk(
+    public static bool StringHasText(
         OString* p0) 
     {
         bool RETVAL;
-        RETVAL = pj(p0) && *ny(p0) != 0;
+        RETVAL = StringHasBuffer(p0) && *StringBuffer(p0) != 0;
         return RETVAL;
     }
 }

@@ -6,11 +6,11 @@ using System.Windows.Forms;
 internal unsafe partial class Module1
 {
     /// <summary>
-    /// Copies the UTF-16 text p1 into a block from new and releases the old text; an empty or
-    /// null p1 leaves the string with no text. Used by the nm to nr setters.
+    /// Copies the UTF-16 text p1 into a block from new and releases the old text; an empty or null
+    /// p1 leaves the string with no text. Used by the setters, SetServerName to nr.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    public static OString* pl(
+    public static OString* AssignString(
         OString* p0, 
         char* p1) 
     {
@@ -30,7 +30,7 @@ internal unsafe partial class Module1
             System.Buffer.MemoryCopy(p1, p, (long)n * 2, (long)n * 2);
         }
         // The copy is made before the old text is released, so p1 may point into it.
-        oa(p0);
+        ReleaseString(p0);
         *(int*)p0 = (int)p;
         RETVAL = p0;
         return RETVAL;

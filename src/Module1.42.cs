@@ -20,8 +20,8 @@ internal unsafe partial class Module1
     internal static uint __exit_list_size_app_domain;
     /// <summary>
     /// Begin and end of the per-domain exit list, both encoded. They point at delegate*&lt;void&gt;
-    /// slots, but are kept as void*: Mono 6.8 aborts on a field of type delegate*&lt;void&gt;* and on
-    /// reading or writing through one, so the slots are read as IntPtr.
+    /// slots, but are kept as void*: Mono 6.8 aborts on a field of type delegate*&lt;void&gt;* and
+    /// on reading or writing through one, so the slots are read as IntPtr.
     /// </summary>
     [FixedAddressValueType]
     internal unsafe static void* __onexitbegin_app_domain;
@@ -35,7 +35,7 @@ internal unsafe partial class Module1
     [FixedAddressValueType]
     internal unsafe static void* dq;
     [FixedAddressValueType]
-    internal static int cf;
+    internal static int uninitializeStarted;
     [FixedAddressValueType]
     internal static CrtImplementationDetails.Progress.State cn;
     [FixedAddressValueType]
@@ -43,11 +43,11 @@ internal unsafe partial class Module1
     [FixedAddressValueType]
     internal static CrtImplementationDetails.Progress.State cv;
     [FixedAddressValueType]
-    internal static int cp;
+    internal static int initialized;
     [FixedAddressValueType]
     internal static int dr;
     [FixedAddressValueType]
-    internal static bool ck;
+    internal static bool isDefaultDomain;
     /// <summary>
     /// The reasons that a DllMain or a vcclrit start would set; uint.MaxValue means never set.
     /// </summary>
@@ -58,29 +58,31 @@ internal unsafe partial class Module1
     [FixedAddressValueType]
     internal static __enative_startup_state __native_startup_state;
     /// <summary>
-    /// cx: the per-process state is set up; cz: the native state is set up; cy: the default domain
-    /// is to be taken down; di: the native start was done here; da: the count of started domains.
+    /// perProcessInitialized: the per-process state is set up; nativeInitialized: the native state
+    /// is set up; defaultDomainInitialized: the default domain is to be taken down;
+    /// nativeStartedHere: the native start was done here; domainCount: the count of started
+    /// domains.
     /// </summary>
     [FixedAddressValueType]
-    internal static bool cx;
+    internal static bool perProcessInitialized;
     [FixedAddressValueType]
-    internal static bool cz;
+    internal static bool nativeInitialized;
     [FixedAddressValueType]
-    internal static bool cy;
+    internal static bool defaultDomainInitialized;
     [FixedAddressValueType]
-    internal static bool di;
+    internal static bool nativeStartedHere;
     [FixedAddressValueType]
-    internal static int da;
+    internal static int domainCount;
     /// <summary>
     /// Begin and end of the per-process exit list, both encoded (kept as void*, as the per-domain
     /// ones are), and its count of slots.
     /// </summary>
     [FixedAddressValueType]
-    internal unsafe static void* dn;
+    internal unsafe static void* __onexitbegin_m;
     [FixedAddressValueType]
-    internal unsafe static void* dp;
+    internal unsafe static void* __onexitend_m;
     [FixedAddressValueType]
-    internal static uint dm;
+    internal static uint __exit_list_size;
 
     /// <summary>
     /// The module's start, as the runtime starts a C++ module: the state is reset, then one
@@ -88,42 +90,42 @@ internal unsafe partial class Module1
     /// </summary>
     unsafe static Module1()
     {
-        ij();
-        ik();
-        il();
+        ResetInitialized();
+        ResetUninitialized();
+        ResetIsDefaultDomain();
         im();
         io();
         ip();
         iq();
         CrtImplementationDetails.LanguageSupport l;
-        jf(&l);
+        ConstructLanguageSupport(&l);
         try
         {
-            je(&l);
+            Initialize(&l);
         }
         finally
         {
-            jg(&l);
+            DestroyLanguageSupport(&l);
         }
     }
 
-    internal static bool hx() 
+    internal static bool IsInDllMain() 
     {
         // MaxValue means the reason was never set.
         return !(__native_dllmain_reason == uint.MaxValue);
     }
 
-    internal static bool hy() 
+    internal static bool IsInProcessAttach() 
     {
         return __native_dllmain_reason == 1;
     }
 
-    internal static bool hz() 
+    internal static bool IsInProcessDetach() 
     {
         return __native_dllmain_reason == 0;
     }
 
-    internal static bool ia() 
+    internal static bool IsInVcclrit() 
     {
         return !(__native_vcclrit_reason == uint.MaxValue);
     }
@@ -132,7 +134,7 @@ internal unsafe partial class Module1
     /// False only when the dllmain reason is set, the vcclrit reason is unset, and the dllmain
     /// reason is 0 or 1.
     /// </summary>
-    internal static bool ib() 
+    internal static bool IsSafeForManagedCode() 
     {
         if (__native_dllmain_reason == uint.MaxValue)
         {
@@ -146,7 +148,7 @@ internal unsafe partial class Module1
             }
             else
             {
-                if (!hy() && !hz())
+                if (!IsInProcessAttach() && !IsInProcessDetach())
                 {
                     return true;
                 }
@@ -158,29 +160,30 @@ internal unsafe partial class Module1
         }
     }
 
-    internal unsafe static int ic(void *cookie) 
+    internal unsafe static int DoNothing(void *cookie) 
     {
         // Ignores the cookie and always returns 0.
         GC.KeepAlive(2147483647);
         return 0;
     }
 
-    internal static bool id() 
+    internal static bool HasPerProcess() 
     {
         // This module always has per-process state: the exit list that _initatexit_m makes.
         return true;
     }
 
-    internal static bool ie() 
+    internal static bool HasNative() 
     {
         // The native start is this module's own to do when no DllMain has set a reason.
-        return !hx();
+        return !IsInDllMain();
     }
 
-    internal static bool ig() 
+    internal static bool DefaultDomainNeedsInitialization() 
     {
         // && binds tighter than ||, so the uninitialized check applies only to the second clause.
-        if (id() && !cx || ie() && !cz && __native_startup_state == __enative_startup_state.__uninitialized)
+        if (HasPerProcess() && !perProcessInitialized
+            || HasNative() && !nativeInitialized && __native_startup_state == __enative_startup_state.__uninitialized)
         {
             return true;
         }
@@ -190,47 +193,48 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static bool ih() 
+    internal static bool DefaultDomainNeedsUninitialization() 
     {
-        return cy;
+        return defaultDomainInitialized;
     }
 
     /// <summary>
     /// The default domain's start: the per-process state, then the native start, each once.
-    /// Afterwards ih() says that the default domain needs taking down.
+    /// Afterwards DefaultDomainNeedsUninitialization() says that the default domain needs taking
+    /// down.
     /// </summary>
-    internal static void ii() 
+    internal static void InitializeDefaultDomain() 
     {
-        if (id() && !cx)
+        if (HasPerProcess() && !perProcessInitialized)
         {
             _initatexit_m();
-            cx = true;
+            perProcessInitialized = true;
         }
-        if (ie() && !cz)
+        if (HasNative() && !nativeInitialized)
         {
             if (__native_startup_state == __enative_startup_state.__uninitialized)
             {
                 __native_startup_state = __enative_startup_state.__initialized;
-                di = true;
+                nativeStartedHere = true;
             }
-            cz = true;
+            nativeInitialized = true;
         }
-        cy = true;
+        defaultDomainInitialized = true;
     }
 
-    internal static void ij() 
+    internal static void ResetInitialized() 
     {
-        cp = 0;
+        initialized = 0;
     }
 
-    internal static void ik() 
+    internal static void ResetUninitialized() 
     {
-        cf = 0;
+        uninitializeStarted = 0;
     }
 
-    internal static void il() 
+    internal static void ResetIsDefaultDomain() 
     {
-        ck = false;
+        isDefaultDomain = false;
     }
 
     internal static void im() 
@@ -253,38 +257,43 @@ internal unsafe partial class Module1
         ci = 0;
     }
 
-    internal unsafe static void it(
+    internal unsafe static void InitializeDefaultAppDomain(
         CrtImplementationDetails.LanguageSupport* c) 
     {
-        jj((StringHandle*)c, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        ii();
+        SetStringHandle(
+            (StringHandle*)c,
+            "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        InitializeDefaultDomain();
     }
 
     [DebuggerStepThrough]
-    internal unsafe static void ix(
+    internal unsafe static void InitializeUninitializer(
         CrtImplementationDetails.LanguageSupport* c) 
     {
-        jj((StringHandle*)c, "The C++ module failed to load during registration for the unload events.\n");
-        nw(new EventHandler(jc));
+        SetStringHandle(
+            (StringHandle*)c,
+            "The C++ module failed to load during registration for the unload events.\n");
+        RegisterModuleUninitializer(new EventHandler(DomainUnload));
     }
 
     /// <summary>
-    /// The module's initialize. cp is set last, so jc takes down only a module that started.
+    /// The module's initialize. initialized is set last, so DomainUnload takes down only a module
+    /// that started.
     /// </summary>
-    internal unsafe static void iy(
+    internal unsafe static void InitializeCore(
         CrtImplementationDetails.LanguageSupport* c) 
     {
-        ck = AppDomain.CurrentDomain.IsDefaultAppDomain();
-        if (ig())
+        isDefaultDomain = AppDomain.CurrentDomain.IsDefaultAppDomain();
+        if (DefaultDomainNeedsInitialization())
         {
-            it(c);
+            InitializeDefaultAppDomain(c);
         }
         _initatexit_app_domain();
-        ix(c);
-        cp = 1;
+        InitializeUninitializer(c);
+        initialized = 1;
     }
 
-    internal static void iz() 
+    internal static void UninitializeAppDomain() 
     {
         _app_exit_callback();
     }
@@ -307,17 +316,18 @@ internal unsafe partial class Module1
     /// </summary>
     internal unsafe static void _exit_callback() 
     {
-        if (dn != null)
+        if (__onexitbegin_m != null)
         {
-            _run_exit_list(ref dn, ref dp);
-            dm = 0;
+            _run_exit_list(ref __onexitbegin_m, ref __onexitend_m);
+            __exit_list_size = 0;
             jz();
         }
     }
 
     /// <summary>
     /// Calls the entries of an encoded exit list newest first, then frees its block (from
-    /// Marshal.AllocHGlobal) and clears both ends. Each slot holds an encoded delegate*&lt;void&gt;.
+    /// Marshal.AllocHGlobal) and clears both ends. Each slot holds an encoded
+    /// delegate*&lt;void&gt;.
     /// </summary>
     internal unsafe static void _run_exit_list(
         ref void* begin, 
@@ -343,59 +353,60 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Exit callbacks run first. _cexit runs at most once, guarded by di, and then the startup
-    /// state is reset.
+    /// Exit callbacks run first. _cexit runs at most once, guarded by nativeStartedHere, and then
+    /// the startup state is reset.
     /// </summary>
-    internal unsafe static int ja(
+    internal unsafe static int UninitializeDefaultDomainCore(
         void *cookie) 
     {
         _exit_callback();
-        cx = false;
-        if (di)
+        perProcessInitialized = false;
+        if (nativeStartedHere)
         {
             _cexit();
             __native_startup_state = 0;
-            di = false;
+            nativeStartedHere = false;
         }
-        cz = false;
+        nativeInitialized = false;
         return 0;
     }
 
     /// <summary>
-    /// After the last domain: the default domain is taken down through ja, once.
+    /// After the last domain: the default domain is taken down through
+    /// UninitializeDefaultDomainCore, once.
     /// </summary>
-    internal unsafe static void jb() 
+    internal unsafe static void UninitializeDefaultDomain() 
     {
-        if (ih())
+        if (DefaultDomainNeedsUninitialization())
         {
-            ja(null);
-            cy = false;
+            UninitializeDefaultDomainCore(null);
+            defaultDomainInitialized = false;
         }
     }
 
     [PrePrepareMethod]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-    internal static void jc(
+    internal static void DomainUnload(
         object source, 
         EventArgs arguments) 
     {
         // The exchange lets only the first caller pass, even if the event fires more than once.
-        if (cp != 0 && Interlocked.Exchange(ref cf, 1) == 0)
+        if (initialized != 0 && Interlocked.Exchange(ref uninitializeStarted, 1) == 0)
         {
             bool c;
-            // Only the caller that brings da to zero runs jb.
-            c = Interlocked.Decrement(ref da) == 0;
+            // Only the caller that brings domainCount to zero runs UninitializeDefaultDomain.
+            c = Interlocked.Decrement(ref domainCount) == 0;
             _app_exit_callback();
             if (c)
             {
-                jb();
+                UninitializeDefaultDomain();
             }
         }
     }
 
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [DebuggerStepThrough]
-    internal unsafe static void jd(
+    internal unsafe static void Cleanup(
         CrtImplementationDetails.LanguageSupport* c, 
         Exception innerException) 
     {
@@ -404,77 +415,78 @@ internal unsafe partial class Module1
         {
             {
                 bool h;
-                h = Interlocked.Decrement(ref da) == 0;
-                iz();
+                h = Interlocked.Decrement(ref domainCount) == 0;
+                UninitializeAppDomain();
                 if (h)
                 {
-                    jb();
+                    UninitializeDefaultDomain();
                 }
             }
         }
         catch (Exception finallyException)
         {
-            nv(innerException, finallyException);
+            ThrowNestedModuleLoadException(innerException, finallyException);
         }
     }
 
     [DebuggerStepThrough]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-    internal unsafe static void je(
+    internal unsafe static void Initialize(
         CrtImplementationDetails.LanguageSupport* c) 
     {
         bool h;
         h = false;
-        // The increment is in a finally so it cannot be split from setting h. The catch undoes da
-        // only if it was incremented.
+        // The increment is in a finally so it cannot be split from setting h. The catch undoes
+        // domainCount only if it was incremented.
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
-            jj((StringHandle*)c, "The C++ module failed to load.\n");
+            SetStringHandle((StringHandle*)c, "The C++ module failed to load.\n");
             RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
             }
             finally
             {
-                Interlocked.Increment(ref da);
+                Interlocked.Increment(ref domainCount);
                 h = true;
             }
 
-            iy(c);
+            InitializeCore(c);
         }
         catch (Exception ex)
         {
             if (h)
             {
-                jd(c, ex);
+                Cleanup(c, ex);
             }
             string s;
-            // The message is read back from the handle set by jj.
-            s = jk((StringHandle*)c);
-            nt(s, ex);
+            // The message is read back from the handle set by SetStringHandle.
+            s = GetStringHandle((StringHandle*)c);
+            ThrowModuleLoadException(s, ex);
         }
     }
 
-    internal unsafe static CrtImplementationDetails.LanguageSupport* jf(
+    internal unsafe static CrtImplementationDetails.LanguageSupport* ConstructLanguageSupport(
         CrtImplementationDetails.LanguageSupport* c) 
     {
-        jh((StringHandle*)c);
+        ConstructStringHandle((StringHandle*)c);
         return c;
     }
 
-    internal unsafe static void jg(
+    internal unsafe static void DestroyLanguageSupport(
         CrtImplementationDetails.LanguageSupport* c) 
     {
-        ji((StringHandle*)c);
+        FreeStringHandle((StringHandle*)c);
     }
 
     [DebuggerStepThrough]
-    internal unsafe static StringHandle* jh(
+    internal unsafe static StringHandle* ConstructStringHandle(
         StringHandle* c) 
     {
-        // The handle value is stored in the first 4 bytes of c, and ji, jj and jk read it from
-        // there. Each handle must be freed exactly once, by ji.
+        // The handle value is stored in the first 4 bytes of c, and FreeStringHandle,
+        // SetStringHandle and GetStringHandle read it from there. Each handle must be freed exactly
+        // once, by FreeStringHandle.
         IntPtr p;
         p = (IntPtr)GCHandle.Alloc(null);
         *(int*)c = (int)p.ToPointer();
@@ -482,7 +494,7 @@ internal unsafe partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal unsafe static void ji(
+    internal unsafe static void FreeStringHandle(
         StringHandle* c) 
     {
         IntPtr p;
@@ -495,7 +507,7 @@ internal unsafe partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal unsafe static StringHandle* jj(
+    internal unsafe static StringHandle* SetStringHandle(
         StringHandle* c, 
         string t) 
     {
@@ -503,12 +515,12 @@ internal unsafe partial class Module1
         p = new IntPtr((void*)*(int*)c);
         GCHandle h;
         h = (GCHandle)p;
-        // Replaces the message that jk returns.
+        // Replaces the message that GetStringHandle returns.
         h.Target = t;
         return c;
     }
 
-    internal unsafe static string jk(
+    internal unsafe static string GetStringHandle(
         StringHandle* c) 
     {
         string RETVAL;
@@ -685,9 +697,9 @@ internal unsafe partial class Module1
             // 128 bytes hold 32 slots of 4 bytes each (128 / 4 = 32). Begin equal to end means the
             // list is empty.
             p = Marshal.AllocHGlobal(128);
-            dn = (delegate*<void>*)_encode_pointer(p.ToPointer());
-            dp = dn;
-            dm = 32;
+            __onexitbegin_m = (delegate*<void>*)_encode_pointer(p.ToPointer());
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size = 32;
             a = 1;
         }
         return a;
@@ -709,19 +721,19 @@ internal unsafe partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal static ModuleHandle ka() 
+    internal static ModuleHandle ThisModuleHandle() 
     {
         return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
     }
 
     [DebuggerStepThrough]
-    internal unsafe static delegate*<void*> kb(
+    internal unsafe static delegate*<void*> ResolveMethod(
         delegate*<void*> methodToken) 
     {
         IntPtr IP_0;
         // The token is resolved in this module's scope. A token from another module gives the
         // wrong method.
-        IP_0 = ka().ResolveMethodHandle((int)(void*)methodToken).GetFunctionPointer();
+        IP_0 = ThisModuleHandle().ResolveMethodHandle((int)(void*)methodToken).GetFunctionPointer();
         return (delegate*<void*>)((void*)IP_0);
     }
 
@@ -799,12 +811,12 @@ internal unsafe partial class Module1
         return RETVAL;
     }
 
-    internal unsafe static void* kl(
+    internal unsafe static void* DeletePrinterInfo(
         PrinterInfo* c, 
         uint f) 
     {
         void* RETVAL;
-        nz(c);
+        DestroyPrinterInfo(c);
         // Bit 0 of f also frees the memory after the destructor runs.
         if ((f & 1) != 0)
         {
@@ -814,35 +826,35 @@ internal unsafe partial class Module1
         return RETVAL;
     }
 
-    internal unsafe static string km(
+    internal unsafe static string ManagedString(
         OString* @string) 
     {
         string RETVAL;
-        RETVAL = new string(kq(@string));
+        RETVAL = new string(StringText(@string));
         return RETVAL;
     }
 
-    internal unsafe static OString* kn(
+    internal unsafe static OString* StringArrayElementAt(
         OStringArray* c, 
         int i) 
     {
         OString* RETVAL;
-        // Element i is found at the base pointer stored at offset 4, plus i × 4. There is no
-        // bounds check against kp.
+        // Element i is found at the base pointer stored at offset 4, plus i × 4. There is no bounds
+        // check against StringArrayCount.
         RETVAL = (OString*)(*(int*)((long)c + 4) + (long)i * 4);
         return RETVAL;
     }
 
-    internal unsafe static OString* ko(
+    internal unsafe static OString* StringArrayElement(
         OStringArray* c, 
         int i) 
     {
         OString* RETVAL;
-        RETVAL = kn(c, i);
+        RETVAL = StringArrayElementAt(c, i);
         return RETVAL;
     }
 
-    internal unsafe static int kp(
+    internal unsafe static int StringArrayCount(
         OStringArray* c) 
     {
         int RETVAL;
@@ -851,45 +863,45 @@ internal unsafe partial class Module1
         return RETVAL;
     }
 
-    internal unsafe static char* kq(
+    internal unsafe static char* StringText(
         OString* c) 
     {
         char* RETVAL;
-        RETVAL = ny(c);
+        RETVAL = StringBuffer(c);
         return RETVAL;
     }
 
-    internal unsafe static void ku(
+    internal unsafe static void DestroyJobInfoBuffer(
         JobInfoBuffer* c) 
     {
-        og((OVariableBufferBase*)c);
+        ReleaseBuffer((OVariableBufferBase*)c);
     }
 
-    internal unsafe static _JOB_INFO_2W* kw(
-        JobInfoBuffer* c) 
-    {
-        _JOB_INFO_2W* RETVAL;
-        RETVAL = ky(c);
-        return RETVAL;
-    }
-
-    internal unsafe static _JOB_INFO_2W* kx(
+    internal unsafe static _JOB_INFO_2W* GetJobInfo(
         JobInfoBuffer* c) 
     {
         _JOB_INFO_2W* RETVAL;
-        RETVAL = ky(c);
+        RETVAL = JobInfoBufferData(c);
         return RETVAL;
     }
 
-    internal unsafe static _JOB_INFO_2W* ky(
+    internal unsafe static _JOB_INFO_2W* ToJobInfo(
         JobInfoBuffer* c) 
     {
         _JOB_INFO_2W* RETVAL;
-        RETVAL = (_JOB_INFO_2W*)od((OVariableBufferBase*)c);
+        RETVAL = JobInfoBufferData(c);
         return RETVAL;
     }
 
-    internal unsafe static uint kz(
+    internal unsafe static _JOB_INFO_2W* JobInfoBufferData(
+        JobInfoBuffer* c) 
+    {
+        _JOB_INFO_2W* RETVAL;
+        RETVAL = (_JOB_INFO_2W*)BufferData((OVariableBufferBase*)c);
+        return RETVAL;
+    }
+
+    internal unsafe static uint OdometerCount(
         PrinterOdometer* c) 
     {
         uint RETVAL;
@@ -897,7 +909,7 @@ internal unsafe partial class Module1
         return RETVAL;
     }
 
-    internal unsafe static double la(
+    internal unsafe static double OdometerValue(
         PrinterOdometer* c) 
     {
         double RETVAL;
@@ -906,60 +918,60 @@ internal unsafe partial class Module1
         return RETVAL;
     }
 
-    internal unsafe static void lc(
+    internal unsafe static void DestroyPrinterInfoBuffer(
         PrinterInfoBuffer* c) 
     {
-        og((OVariableBufferBase*)c);
+        ReleaseBuffer((OVariableBufferBase*)c);
     }
 
-    internal unsafe static void lf(
+    internal unsafe static void DestroyIntArray(
         IntArray* c) 
     {
-        oy((FourByteArray*)c);
+        ReleaseFourByteArray((FourByteArray*)c);
     }
 
-    internal unsafe static void li(
+    internal unsafe static void DestroyUShortArray(
         UShortArray* c) 
     {
-        ou((TwoByteArray*)c);
+        ReleaseTwoByteArray((TwoByteArray*)c);
     }
 
-    internal unsafe static void lk(
+    internal unsafe static void DestroyPointArray(
         PointArray* c) 
     {
-        os((EightByteArray*)c);
+        ReleaseEightByteArray((EightByteArray*)c);
     }
 
-    internal unsafe static void lm(
+    internal unsafe static void DestroyCharArray(
         CharArray* c) 
     {
-        ou((TwoByteArray*)c);
+        ReleaseTwoByteArray((TwoByteArray*)c);
     }
 
-    internal unsafe static void lq(
+    internal unsafe static void DestroyOdometer(
         PrinterOdometer* c) 
     {
         // The critical section starts at offset 16.
-        oo((OCriticalSection*)((long)c + 16));
+        ReleaseCriticalSection((OCriticalSection*)((long)c + 16));
     }
 
-    internal unsafe static _PRINTER_INFO_2W* lr(
+    internal unsafe static _PRINTER_INFO_2W* GetPrinterInfo(
         PrinterInfoBuffer* c) 
     {
         _PRINTER_INFO_2W* RETVAL;
-        RETVAL = md(c);
+        RETVAL = PrinterInfoBufferData(c);
         return RETVAL;
     }
 
-    internal unsafe static _PRINTER_INFO_2W* ls(
+    internal unsafe static _PRINTER_INFO_2W* ToPrinterInfo(
         PrinterInfoBuffer* c) 
     {
         _PRINTER_INFO_2W* RETVAL;
-        RETVAL = md(c);
+        RETVAL = PrinterInfoBufferData(c);
         return RETVAL;
     }
 
-    internal unsafe static DriverInterfaceHolder* lt(
+    internal unsafe static DriverInterfaceHolder* ConstructDriverInterfaceHolder(
         DriverInterfaceHolder* c, 
         DriverInterface* p) 
     {
@@ -967,7 +979,7 @@ internal unsafe partial class Module1
         return c;
     }
 
-    internal unsafe static DriverInterface* lv(
+    internal unsafe static DriverInterface* GetDriverInterface(
         DriverInterfaceHolder* c) 
     {
         DriverInterface* RETVAL;
@@ -975,7 +987,7 @@ internal unsafe partial class Module1
         return RETVAL;
     }
 
-    internal unsafe static int* lw(
+    internal unsafe static int* IntArrayElements(
         IntArray* c) 
     {
         int* RETVAL;
@@ -983,16 +995,16 @@ internal unsafe partial class Module1
         return RETVAL;
     }
 
-    internal unsafe static int* lx(
+    internal unsafe static int* IntArrayElement(
         IntArray* c, 
         int i) 
     {
         int* RETVAL;
-        RETVAL = me(c, i);
+        RETVAL = IntArrayElementAt(c, i);
         return RETVAL;
     }
 
-    internal unsafe static ushort* ly(
+    internal unsafe static ushort* UShortArrayElements(
         UShortArray* c) 
     {
         ushort* RETVAL;
@@ -1000,16 +1012,16 @@ internal unsafe partial class Module1
         return RETVAL;
     }
 
-    internal unsafe static ushort* lz(
+    internal unsafe static ushort* UShortArrayElement(
         UShortArray* c, 
         int i) 
     {
         ushort* RETVAL;
-        RETVAL = mf(c, i);
+        RETVAL = UShortArrayElementAt(c, i);
         return RETVAL;
     }
 
-    internal unsafe static tagPOINT* ma(
+    internal unsafe static tagPOINT* PointArrayElements(
         PointArray* c) 
     {
         tagPOINT* RETVAL;
@@ -1017,16 +1029,16 @@ internal unsafe partial class Module1
         return RETVAL;
     }
 
-    internal unsafe static tagPOINT* mb(
+    internal unsafe static tagPOINT* PointArrayElement(
         PointArray* c, 
         int i) 
     {
         tagPOINT* RETVAL;
-        RETVAL = mg(c, i);
+        RETVAL = PointArrayElementAt(c, i);
         return RETVAL;
     }
 
-    internal unsafe static char* mc(
+    internal unsafe static char* CharArrayElements(
         CharArray* c) 
     {
         char* RETVAL;
@@ -1034,41 +1046,41 @@ internal unsafe partial class Module1
         return RETVAL;
     }
 
-    internal unsafe static _PRINTER_INFO_2W* md(
+    internal unsafe static _PRINTER_INFO_2W* PrinterInfoBufferData(
         PrinterInfoBuffer* c) 
     {
         _PRINTER_INFO_2W* RETVAL;
-        RETVAL = (_PRINTER_INFO_2W*)od((OVariableBufferBase*)c);
+        RETVAL = (_PRINTER_INFO_2W*)BufferData((OVariableBufferBase*)c);
         return RETVAL;
     }
 
-    internal unsafe static int* me(
+    internal unsafe static int* IntArrayElementAt(
         IntArray* c, 
         int i) 
     {
         int* RETVAL;
         // Stride of 4 bytes per int. For example, i = 3 gives base + 12.
-        RETVAL = (int*)((long)lw(c) + (long)i * 4);
+        RETVAL = (int*)((long)IntArrayElements(c) + (long)i * 4);
         return RETVAL;
     }
 
-    internal unsafe static ushort* mf(
+    internal unsafe static ushort* UShortArrayElementAt(
         UShortArray* c, 
         int i) 
     {
         ushort* RETVAL;
         // Stride of 2 bytes per ushort. For example, i = 3 gives base + 6.
-        RETVAL = (ushort*)((long)ly(c) + (long)i * 2);
+        RETVAL = (ushort*)((long)UShortArrayElements(c) + (long)i * 2);
         return RETVAL;
     }
 
-    internal unsafe static tagPOINT* mg(
+    internal unsafe static tagPOINT* PointArrayElementAt(
         PointArray* c, 
         int i) 
     {
         tagPOINT* RETVAL;
         // Stride of 8 bytes per POINT. For example, i = 3 gives base + 24.
-        RETVAL = (tagPOINT*)((long)ma(c) + (long)i * 8);
+        RETVAL = (tagPOINT*)((long)PointArrayElements(c) + (long)i * 8);
         return RETVAL;
     }
 
@@ -1083,13 +1095,13 @@ internal unsafe partial class Module1
         return RETVAL;
     }
 
-    internal unsafe static void mi(
+    internal unsafe static void DestroyByteArray(
         ByteArray* c) 
     {
-        pf((OneByteArray*)c);
+        ReleaseOneByteArray((OneByteArray*)c);
     }
 
-    internal unsafe static byte* mk(
+    internal unsafe static byte* ByteArrayElements(
         ByteArray* c) 
     {
         byte* RETVAL;
@@ -1121,19 +1133,20 @@ internal unsafe partial class Module1
         return pDispInterface;
     }
 
-    internal unsafe static void mp(
+    internal unsafe static void DestroySecurityInformation(
         ISecurityInformation_Printer* c) 
     {
-        // Releases the six strings at 8 to 28; the block itself is ms's to free.
-        oa((OString*)((long)c + 8));
-        oa((OString*)((long)c + 12));
-        oa((OString*)((long)c + 16));
-        oa((OString*)((long)c + 20));
-        oa((OString*)((long)c + 24));
-        oa((OString*)((long)c + 28));
+        // Releases the six strings at 8 to 28; the block itself is DeleteSecurityInformation's to
+        // free.
+        ReleaseString((OString*)((long)c + 8));
+        ReleaseString((OString*)((long)c + 12));
+        ReleaseString((OString*)((long)c + 16));
+        ReleaseString((OString*)((long)c + 20));
+        ReleaseString((OString*)((long)c + 24));
+        ReleaseString((OString*)((long)c + 28));
     }
 
-    internal unsafe static uint mq(
+    internal unsafe static uint AddRefSecurityInformation(
         ISecurityInformation_Printer* c) 
     {
         uint RETVAL;
@@ -1143,12 +1156,12 @@ internal unsafe partial class Module1
         return RETVAL;
     }
 
-    internal unsafe static void* ms(
+    internal unsafe static void* DeleteSecurityInformation(
         ISecurityInformation_Printer* c, 
         uint f) 
     {
         void* RETVAL;
-        mp(c);
+        DestroySecurityInformation(c);
         if ((f & 1) != 0)
         {
             // Bit 0 of f also frees the memory after teardown.
@@ -1158,7 +1171,7 @@ internal unsafe partial class Module1
         return RETVAL;
     }
 
-    internal unsafe static int mu(
+    internal unsafe static int GetObjectInformation(
         ISecurityInformation_Printer* c, 
         _SI_OBJECT_INFO* pObjectInfo) 
     {
@@ -1166,20 +1179,20 @@ internal unsafe partial class Module1
         (*(int*)pObjectInfo) = 132631;
         *(int*)((long)pObjectInfo + 4) = *(int*)((long)c + 36);
         *(int*)((long)pObjectInfo + 16) = 0;
-        // Offsets 8 and 12 get the string pointers when nf is false, and null otherwise. The
-        // pointers stay owned by c.
-        if (!nf((OString*)((long)c + 8)))
+        // Offsets 8 and 12 get the string pointers when StringIsEmpty is false, and null otherwise.
+        // The pointers stay owned by c.
+        if (!StringIsEmpty((OString*)((long)c + 8)))
         {
-            *(int*)((long)pObjectInfo + 8) = (int)kq((OString*)((long)c + 8));
+            *(int*)((long)pObjectInfo + 8) = (int)StringText((OString*)((long)c + 8));
         }
         else
         {
             *(int*)((long)pObjectInfo + 8) = 0;
         }
 
-        if (!nf((OString*)((long)c + 12)))
+        if (!StringIsEmpty((OString*)((long)c + 12)))
         {
-            *(int*)((long)pObjectInfo + 12) = (int)kq((OString*)((long)c + 12));
+            *(int*)((long)pObjectInfo + 12) = (int)StringText((OString*)((long)c + 12));
         }
         else
         {
@@ -1190,7 +1203,7 @@ internal unsafe partial class Module1
         return RETVAL;
     }
 
-    internal unsafe static int my(
+    internal unsafe static int PropertySheetPageCallback(
         ISecurityInformation_Printer* c, 
         HWND__* hwnd, 
         uint uMsg, 
@@ -1202,11 +1215,11 @@ internal unsafe partial class Module1
         return RETVAL;
     }
 
-    internal unsafe static bool nf(
+    internal unsafe static bool StringIsEmpty(
         OString* c) 
     {
         bool RETVAL;
-        RETVAL = !pj(c) && !pk(c);
+        RETVAL = !StringHasBuffer(c) && !StringHasText(c);
         return RETVAL;
     }
 
@@ -1220,19 +1233,19 @@ internal unsafe partial class Module1
         return RETVAL;
     }
 
-    internal unsafe static char* ng(
+    internal unsafe static char* GetServerName(
         ISecurityInformation_Printer* c) 
     {
         char* RETVAL;
-        RETVAL = kq((OString*)((long)c + 8));
+        RETVAL = StringText((OString*)((long)c + 8));
         return RETVAL;
     }
 
-    internal unsafe static char* nh(
+    internal unsafe static char* GetObjectName(
         ISecurityInformation_Printer* c) 
     {
         char* RETVAL;
-        RETVAL = kq((OString*)((long)c + 12));
+        RETVAL = StringText((OString*)((long)c + 12));
         return RETVAL;
     }
 
@@ -1240,7 +1253,7 @@ internal unsafe partial class Module1
         ISecurityInformation_Printer* c) 
     {
         char* RETVAL;
-        RETVAL = kq((OString*)((long)c + 16));
+        RETVAL = StringText((OString*)((long)c + 16));
         return RETVAL;
     }
 
@@ -1248,7 +1261,7 @@ internal unsafe partial class Module1
         ISecurityInformation_Printer* c) 
     {
         char* RETVAL;
-        RETVAL = kq((OString*)((long)c + 20));
+        RETVAL = StringText((OString*)((long)c + 20));
         return RETVAL;
     }
 
@@ -1256,7 +1269,7 @@ internal unsafe partial class Module1
         ISecurityInformation_Printer* c) 
     {
         char* RETVAL;
-        RETVAL = kq((OString*)((long)c + 24));
+        RETVAL = StringText((OString*)((long)c + 24));
         return RETVAL;
     }
 
@@ -1264,53 +1277,53 @@ internal unsafe partial class Module1
         ISecurityInformation_Printer* c) 
     {
         char* RETVAL;
-        RETVAL = kq((OString*)((long)c + 28));
+        RETVAL = StringText((OString*)((long)c + 28));
         return RETVAL;
     }
 
-    internal unsafe static void nm(
+    internal unsafe static void SetServerName(
         ISecurityInformation_Printer* c, 
         char* value) 
     {
-        pl((OString*)((long)c + 8), value);
+        AssignString((OString*)((long)c + 8), value);
     }
 
-    internal unsafe static void nn(
+    internal unsafe static void SetObjectName(
         ISecurityInformation_Printer* c, 
         char* value) 
     {
-        pl((OString*)((long)c + 12), value);
+        AssignString((OString*)((long)c + 12), value);
     }
 
     internal unsafe static void no(
         ISecurityInformation_Printer* c, 
         char* value) 
     {
-        pl((OString*)((long)c + 16), value);
+        AssignString((OString*)((long)c + 16), value);
     }
 
     internal unsafe static void np(
         ISecurityInformation_Printer* c, 
         char* value) 
     {
-        pl((OString*)((long)c + 20), value);
+        AssignString((OString*)((long)c + 20), value);
     }
 
     internal unsafe static void nq(
         ISecurityInformation_Printer* c, 
         char* value) 
     {
-        pl((OString*)((long)c + 24), value);
+        AssignString((OString*)((long)c + 24), value);
     }
 
     internal unsafe static void nr(
         ISecurityInformation_Printer* c, 
         char* value) 
     {
-        pl((OString*)((long)c + 28), value);
+        AssignString((OString*)((long)c + 28), value);
     }
 
-    internal unsafe static int ns(
+    internal unsafe static int PropertySheetProc(
         HWND__* hwndDlg, 
         uint uMsg, 
         int lParam) 

@@ -9,7 +9,7 @@ internal partial class Module1
     /// Reports the given message as a fatal error.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    public static void nt(
+    public static void ThrowModuleLoadException(
         string p0) 
     {
         throw new System.Exception(p0);

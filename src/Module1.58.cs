@@ -10,7 +10,7 @@ internal unsafe partial class Module1
     /// Reports the message together with the exception that caused it.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    public static void nt(
+    public static void ThrowModuleLoadException(
         string p0, 
         System.Exception p1) 
     {

@@ -10,7 +10,7 @@ internal partial class Module1
     /// The first exception is the original and the second arose during cleanup.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    public static void nv(
+    public static void ThrowNestedModuleLoadException(
         System.Exception p0, 
         System.Exception p1) 
     {

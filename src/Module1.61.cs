@@ -9,7 +9,7 @@ internal unsafe partial class Module1
     /// The string's text buffer, from its 4-byte slot; null when the string has no text.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    public static unsafe char* ny(
+    public static unsafe char* StringBuffer(
         OString* p0) 
     {
         char* RETVAL;

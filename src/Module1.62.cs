@@ -7,28 +7,28 @@ internal unsafe partial class Module1
 {
     /// <summary>
     /// PrinterInfo's teardown: releases its strings and its string array; the block itself is
-    /// kl's to free.
+    /// DeletePrinterInfo's to free.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    public static unsafe void nz(
+    public static unsafe void DestroyPrinterInfo(
         PrinterInfo* p0) 
     {
-        oa(kc(p0));
-        oa(kd(p0));
-        oa(ke(p0));
-        oa(kf(p0));
-        oa(kg(p0));
-        oa(kh(p0));
-        oa(kj(p0));
-        oa(kk(p0));
+        ReleaseString(kc(p0));
+        ReleaseString(kd(p0));
+        ReleaseString(ke(p0));
+        ReleaseString(kf(p0));
+        ReleaseString(kg(p0));
+        ReleaseString(kh(p0));
+        ReleaseString(kj(p0));
+        ReleaseString(kk(p0));
         OStringArray* a;
         a = ki(p0);
         int i;
-        for (i = 0; i < kp(a); i++)
+        for (i = 0; i < StringArrayCount(a); i++)
         {
-            oa(kn(a, i));
+            ReleaseString(StringArrayElementAt(a, i));
         }
         // The string array has the layout of the other arrays: its element block goes as theirs.
-        os((EightByteArray*)a);
+        ReleaseEightByteArray((EightByteArray*)a);
     }
 }

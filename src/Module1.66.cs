@@ -9,7 +9,7 @@ internal partial class Module1
     /// The buffer's data block, from its 4-byte slot at 0.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    public static unsafe void* od(
+    public static unsafe void* BufferData(
         OVariableBufferBase* p0) 
     {
         void* RETVAL;

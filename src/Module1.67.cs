@@ -9,10 +9,10 @@ internal unsafe partial class Module1
     /// Releases the buffer's data block, a block from new, and clears its data and size.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    public static void og(
+    public static void ReleaseBuffer(
         OVariableBufferBase* p0) 
     {
-        delete(od(p0));
+        delete(BufferData(p0));
         *(int*)p0 = 0;
         *(int*)((long)p0 + 4) = 0;
     }

@@ -9,10 +9,10 @@ internal unsafe partial class Module1
     /// Releases the string's text, a block from new, and leaves the string with no text.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    public static void oa(
+    public static void ReleaseString(
         OString* p0) 
     {
-        delete(ny(p0));
+        delete(StringBuffer(p0));
         *(int*)p0 = 0;
     }
 }

@@ -6,11 +6,12 @@ using System.Windows.Forms;
 internal unsafe partial class Module1
 {
     /// <summary>
-    /// Builds an odometer: the count at 0 and the value at 8, which kz and la read, and the
-    /// critical section at 16, the handle of a new lock object, which lq releases.
+    /// Builds an odometer: the count at 0 and the value at 8, which OdometerCount and OdometerValue
+    /// read, and the critical section at 16, the handle of a new lock object, which DestroyOdometer
+    /// releases.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    public static PrinterOdometer* oq(
+    public static PrinterOdometer* ConstructOdometer(
         PrinterOdometer* p0, 
         uint p1, 
         double p2) 

@@ -10,10 +10,11 @@ internal partial class Module1
     /// Registers the handler that runs when the module unloads.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    public static void nw(
+    public static void RegisterModuleUninitializer(
         EventHandler p0) 
     {
-        // The domain's unload and the process's exit both call it; jc lets only the first through.
+        // The domain's unload and the process's exit both call it; DomainUnload lets only the first
+        // through.
         AppDomain.CurrentDomain.DomainUnload += p0;
         AppDomain.CurrentDomain.ProcessExit += p0;
     }

@@ -2,8 +2,8 @@ using System;
 using System.IO;
 
 /// <summary>
-/// Test helpers: zeroed blocks from the module's new, texts set through pl, and whether a block
-/// is still mapped (the stand-in's delete unmaps it).
+/// Test helpers: zeroed blocks from the module's new, texts set through AssignString, and whether a
+/// block is still mapped (the stand-in's delete unmaps it).
 /// </summary>
 internal static unsafe class Blocks
 {
@@ -16,7 +16,7 @@ internal static unsafe class Blocks
     {
         fixed (char* t = text)
         {
-            Module1.pl(s, t);
+            Module1.AssignString(s, t);
         }
     }
 

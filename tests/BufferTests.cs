@@ -17,12 +17,15 @@ public unsafe class BufferTests
         *(int*)printer = (int)printerData;
         *(int*)((long)printer + 4) = 128;
 
-        Assert.True(Module1.ky(job) == jobData && Module1.kw(job) == jobData && Module1.kx(job) == jobData);
-        Assert.True(Module1.md(printer) == printerData && Module1.lr(printer) == printerData && Module1.ls(printer) == printerData);
+        Assert.True(Module1.JobInfoBufferData(job) == jobData && Module1.GetJobInfo(job) == jobData
+            && Module1.ToJobInfo(job) == jobData);
+        Assert.True(Module1.PrinterInfoBufferData(printer) == printerData
+            && Module1.GetPrinterInfo(printer) == printerData && Module1.ToPrinterInfo(printer) == printerData);
 
-        Module1.ku(job);
-        Module1.lc(printer);
-        Assert.True(Module1.ky(job) == null && Module1.md(printer) == null);
+        Module1.DestroyJobInfoBuffer(job);
+        Module1.DestroyPrinterInfoBuffer(printer);
+        Assert.True(Module1.JobInfoBufferData(job) == null
+            && Module1.PrinterInfoBufferData(printer) == null);
         Assert.Equal(0, *(int*)((long)job + 4));
         Assert.False(Blocks.IsMapped(jobData));
         Assert.False(Blocks.IsMapped(printerData));

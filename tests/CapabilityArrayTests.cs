@@ -30,19 +30,24 @@ public unsafe class CapabilityArrayTests
         CharArray* chars = (CharArray*)Array(4, 2);
         ByteArray* bytes = (ByteArray*)Array(4, 1);
 
-        Assert.Equal(4, *Module1.lx(ints, 3));
-        Assert.Equal(3, *Module1.lz(ushorts, 2));
-        Assert.Equal(2, *(int*)Module1.mb(points, 1));
-        Assert.Equal(4, Module1.mc(chars)[3]);
-        Assert.Equal(3, Module1.mk(bytes)[2]);
+        Assert.Equal(4, *Module1.IntArrayElement(ints, 3));
+        Assert.Equal(3, *Module1.UShortArrayElement(ushorts, 2));
+        Assert.Equal(2, *(int*)Module1.PointArrayElement(points, 1));
+        Assert.Equal(4, Module1.CharArrayElements(chars)[3]);
+        Assert.Equal(3, Module1.ByteArrayElements(bytes)[2]);
 
         void*[] arrays = { ints, ushorts, points, chars, bytes };
-        void*[] elements = { Module1.lw(ints), Module1.ly(ushorts), Module1.ma(points), Module1.mc(chars), Module1.mk(bytes) };
-        Module1.lf(ints);
-        Module1.li(ushorts);
-        Module1.lk(points);
-        Module1.lm(chars);
-        Module1.mi(bytes);
+        void*[] elements =
+        {
+            Module1.IntArrayElements(ints), Module1.UShortArrayElements(ushorts),
+            Module1.PointArrayElements(points), Module1.CharArrayElements(chars),
+            Module1.ByteArrayElements(bytes),
+        };
+        Module1.DestroyIntArray(ints);
+        Module1.DestroyUShortArray(ushorts);
+        Module1.DestroyPointArray(points);
+        Module1.DestroyCharArray(chars);
+        Module1.DestroyByteArray(bytes);
         for (int i = 0; i < arrays.Length; i++)
         {
             Assert.Equal(0, *(int*)((long)arrays[i] + 4));

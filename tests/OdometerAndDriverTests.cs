@@ -11,13 +11,13 @@ public unsafe class OdometerAndDriverTests
     public void OdometerKeepsItsCountAndValueAndReleasesItsCriticalSection()
     {
         PrinterOdometer* c = (PrinterOdometer*)Blocks.New(sizeof(PrinterOdometer));
-        Assert.True(Module1.oq(c, 1234, 56.5) == c);
-        Assert.Equal(1234u, Module1.kz(c));
-        Assert.Equal(56.5, Module1.la(c));
+        Assert.True(Module1.ConstructOdometer(c, 1234, 56.5) == c);
+        Assert.Equal(1234u, Module1.OdometerCount(c));
+        Assert.Equal(56.5, Module1.OdometerValue(c));
         int handle = *(int*)((long)c + 16);
         Assert.NotNull(GCHandle.FromIntPtr(new IntPtr(handle)).Target);
 
-        Module1.lq(c);
+        Module1.DestroyOdometer(c);
 
         Assert.Equal(0, *(int*)((long)c + 16));
         Module1.delete(c);
@@ -29,8 +29,8 @@ public unsafe class OdometerAndDriverTests
         int slot = 0;
         DriverInterfaceHolder* holder = (DriverInterfaceHolder*)&slot;
         DriverInterface* driver = (DriverInterface*)Blocks.New(4);
-        Assert.True(Module1.lt(holder, driver) == holder);
-        Assert.True(Module1.lv(holder) == driver);
+        Assert.True(Module1.ConstructDriverInterfaceHolder(holder, driver) == holder);
+        Assert.True(Module1.GetDriverInterface(holder) == driver);
         Module1.delete(driver);
     }
 }

@@ -19,20 +19,20 @@ public unsafe class PrinterRecordTests
         void* elements = Blocks.New(2 * sizeof(OString));
         *(int*)((long)ports + 4) = (int)elements;
         *(int*)((long)ports + 8) = 2;
-        Blocks.Set(Module1.kn(ports, 0), "LPT1:");
-        Blocks.Set(Module1.ko(ports, 1), "COM1:");
+        Blocks.Set(Module1.StringArrayElementAt(ports, 0), "LPT1:");
+        Blocks.Set(Module1.StringArrayElement(ports, 1), "COM1:");
 
         for (int i = 0; i < names.Length; i++)
         {
-            Assert.Equal("name " + i, Module1.km(names[i]));
+            Assert.Equal("name " + i, Module1.ManagedString(names[i]));
         }
-        Assert.Equal(2, Module1.kp(ports));
-        Assert.Equal("LPT1:", Module1.km(Module1.ko(ports, 0)));
-        Assert.Equal("COM1:", Module1.km(Module1.kn(ports, 1)));
+        Assert.Equal(2, Module1.StringArrayCount(ports));
+        Assert.Equal("LPT1:", Module1.ManagedString(Module1.StringArrayElement(ports, 0)));
+        Assert.Equal("COM1:", Module1.ManagedString(Module1.StringArrayElementAt(ports, 1)));
 
-        char* name = Module1.ny(Module1.kk(c));
-        char* port = Module1.ny(Module1.kn(ports, 1));
-        Assert.True(Module1.kl(c, 1) == c);
+        char* name = Module1.StringBuffer(Module1.kk(c));
+        char* port = Module1.StringBuffer(Module1.StringArrayElementAt(ports, 1));
+        Assert.True(Module1.DeletePrinterInfo(c, 1) == c);
         Assert.False(Blocks.IsMapped(name));
         Assert.False(Blocks.IsMapped(port));
         Assert.False(Blocks.IsMapped(elements));
@@ -40,31 +40,31 @@ public unsafe class PrinterRecordTests
     }
 
     [Fact]
-    public void NfIsTrueOnlyForAStringWithText()
+    public void StringIsEmptyIsTrueOnlyForAStringWithoutText()
     {
         int slot = 0;
         OString* s = (OString*)&slot;
-        Assert.True(Module1.nf(s));
+        Assert.True(Module1.StringIsEmpty(s));
         Blocks.Set(s, "");
-        Assert.True(Module1.nf(s));
-        Assert.Equal("", Module1.km(s));
+        Assert.True(Module1.StringIsEmpty(s));
+        Assert.Equal("", Module1.ManagedString(s));
         Blocks.Set(s, "LPT1:");
-        Assert.False(Module1.nf(s));
-        Module1.oa(s);
-        Assert.True(Module1.nf(s));
+        Assert.False(Module1.StringIsEmpty(s));
+        Module1.ReleaseString(s);
+        Assert.True(Module1.StringIsEmpty(s));
     }
 
     [Fact]
-    public void PlReplacesTheTextAndReleasesTheOldOneAfterCopying()
+    public void AssignStringReplacesTheTextAndReleasesTheOldOneAfterCopying()
     {
         int slot = 0;
         OString* s = (OString*)&slot;
         Blocks.Set(s, "first printer");
-        char* first = Module1.ny(s);
+        char* first = Module1.StringBuffer(s);
         // The new text lies inside the old one.
-        Module1.pl(s, first + 6);
-        Assert.Equal("printer", Module1.km(s));
+        Module1.AssignString(s, first + 6);
+        Assert.Equal("printer", Module1.ManagedString(s));
         Assert.False(Blocks.IsMapped(first));
-        Module1.oa(s);
+        Module1.ReleaseString(s);
     }
 }

@@ -43,7 +43,8 @@ public unsafe class StartRulesTests
     [InlineData(2u, uint.MaxValue, true)]
     [InlineData(0u, uint.MaxValue, false)]
     [InlineData(1u, uint.MaxValue, false)]
-    public void IbIsFalseOnlyForAnUnsetVcclritReasonAndADllMainReasonOf0Or1(uint dllmain, uint vcclrit, bool expected)
+    public void IsSafeForManagedCodeIsFalseOnlyForAnUnsetVcclritReasonAndADllMainReasonOf0Or1(
+        uint dllmain, uint vcclrit, bool expected)
     {
         uint savedDllmain = Module1.__native_dllmain_reason;
         uint savedVcclrit = Module1.__native_vcclrit_reason;
@@ -51,7 +52,7 @@ public unsafe class StartRulesTests
         {
             Module1.__native_dllmain_reason = dllmain;
             Module1.__native_vcclrit_reason = vcclrit;
-            Assert.Equal(expected, Module1.ib());
+            Assert.Equal(expected, Module1.IsSafeForManagedCode());
         }
         finally
         {
@@ -66,26 +67,27 @@ public unsafe class StartRulesTests
     [InlineData(true, false, uint.MaxValue, false, false)]
     [InlineData(true, false, 1u, true, false)]
     [InlineData(true, true, uint.MaxValue, true, false)]
-    public void IgAsksForTheDefaultDomainStartWhileAPartIsNotSetUp(bool cx, bool cz, uint dllmain, bool uninitialized, bool expected)
+    public void DefaultDomainNeedsInitializationWhileAPartIsNotSetUp(
+        bool perProcessInitialized, bool nativeInitialized, uint dllmain, bool uninitialized, bool expected)
     {
-        bool savedCx = Module1.cx;
-        bool savedCz = Module1.cz;
+        bool savedPerProcess = Module1.perProcessInitialized;
+        bool savedNative = Module1.nativeInitialized;
         uint savedDllmain = Module1.__native_dllmain_reason;
         __enative_startup_state savedState = Module1.__native_startup_state;
         try
         {
-            Module1.cx = cx;
-            Module1.cz = cz;
+            Module1.perProcessInitialized = perProcessInitialized;
+            Module1.nativeInitialized = nativeInitialized;
             Module1.__native_dllmain_reason = dllmain;
             Module1.__native_startup_state = uninitialized
                 ? __enative_startup_state.__uninitialized
                 : __enative_startup_state.__initialized;
-            Assert.Equal(expected, Module1.ig());
+            Assert.Equal(expected, Module1.DefaultDomainNeedsInitialization());
         }
         finally
         {
-            Module1.cx = savedCx;
-            Module1.cz = savedCz;
+            Module1.perProcessInitialized = savedPerProcess;
+            Module1.nativeInitialized = savedNative;
             Module1.__native_dllmain_reason = savedDllmain;
             Module1.__native_startup_state = savedState;
         }
@@ -94,30 +96,31 @@ public unsafe class StartRulesTests
     [Fact]
     public void UnloadLeavesAModuleThatNeverStarted()
     {
-        int savedCp = Module1.cp;
-        int savedCf = Module1.cf;
-        int savedDa = Module1.da;
+        int savedInitialized = Module1.initialized;
+        int savedUninitializeStarted = Module1.uninitializeStarted;
+        int savedDomainCount = Module1.domainCount;
         try
         {
-            Module1.cp = 0;
-            Module1.cf = 0;
-            Module1.jc(null, EventArgs.Empty);
-            Assert.Equal(0, Module1.cf);
-            Assert.Equal(savedDa, Module1.da);
+            Module1.initialized = 0;
+            Module1.uninitializeStarted = 0;
+            Module1.DomainUnload(null, EventArgs.Empty);
+            Assert.Equal(0, Module1.uninitializeStarted);
+            Assert.Equal(savedDomainCount, Module1.domainCount);
         }
         finally
         {
-            Module1.cp = savedCp;
-            Module1.cf = savedCf;
+            Module1.initialized = savedInitialized;
+            Module1.uninitializeStarted = savedUninitializeStarted;
         }
     }
 
     [Fact]
-    public void KbResolvesAMethodTokenInThisModuleToACallablePointer()
+    public void ResolveMethodTurnsAMethodTokenInThisModuleIntoACallablePointer()
     {
-        Assert.Equal(typeof(Module1).Module.ModuleHandle, Module1.ka());
+        Assert.Equal(typeof(Module1).Module.ModuleHandle, Module1.ThisModuleHandle());
         int token = typeof(Module1).GetMethod("HRESULT_FROM_WIN32", BindingFlags.NonPublic | BindingFlags.Static).MetadataToken;
-        var resolved = (delegate*<uint, int>)Module1.kb((delegate*<void*>)(void*)(IntPtr)token);
+        var resolved =
+            (delegate*<uint, int>)Module1.ResolveMethod((delegate*<void*>)(void*)(IntPtr)token);
         Assert.Equal(Module1.HRESULT_FROM_WIN32(5), resolved(5));
     }
 }

@@ -1,7 +1,7 @@
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// A dialog template: its style first (ns).
+/// A dialog template: its style first (PropertySheetProc).
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 18)]
 internal struct DLGTEMPLATE

@@ -1,5 +1,6 @@
 /// <summary>
-/// How far the module's native start has come (ig, ii, ja).
+/// How far the module's native start has come (DefaultDomainNeedsInitialization,
+/// InitializeDefaultDomain, UninitializeDefaultDomainCore).
 /// </summary>
 internal enum __enative_startup_state
 {

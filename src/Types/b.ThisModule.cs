@@ -1,7 +1,7 @@
 namespace CrtImplementationDetails
 {
     /// <summary>
-    /// Marks this module, so that ka finds its handle.
+    /// Marks this module, so that ThisModuleHandle finds its handle.
     /// </summary>
     internal class ThisModule
     {

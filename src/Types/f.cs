@@ -1,7 +1,8 @@
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// The message holder inside LanguageSupport: a GCHandle value in its first 4 bytes (jh to jk).
+/// The message holder inside LanguageSupport: a GCHandle value in its first 4 bytes
+/// (ConstructStringHandle to GetStringHandle).
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 4)]
 internal struct StringHandle
