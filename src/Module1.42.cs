@@ -163,7 +163,6 @@ internal unsafe partial class Module1
     internal unsafe static int DoNothing(void *cookie) 
     {
         // Ignores the cookie and always returns 0.
-        GC.KeepAlive(2147483647);
         return 0;
     }
 
@@ -239,22 +238,22 @@ internal unsafe partial class Module1
 
     internal static void im() 
     {
-        cs = 0;
+        cs = CrtImplementationDetails.Progress.State.NotStarted;
     }
 
     internal static void io() 
     {
-        cn = 0;
+        cn = CrtImplementationDetails.Progress.State.NotStarted;
     }
 
     internal static void ip() 
     {
-        cv = 0;
+        cv = CrtImplementationDetails.Progress.State.NotStarted;
     }
 
     internal static void iq() 
     {
-        ci = 0;
+        ci = CrtImplementationDetails.Progress.State.NotStarted;
     }
 
     internal unsafe static void InitializeDefaultAppDomain(
@@ -364,7 +363,7 @@ internal unsafe partial class Module1
         if (nativeStartedHere)
         {
             _cexit();
-            __native_startup_state = 0;
+            __native_startup_state = __enative_startup_state.__uninitialized;
             nativeStartedHere = false;
         }
         nativeInitialized = false;
@@ -556,7 +555,7 @@ internal unsafe partial class Module1
         object value) 
     {
         // dq is cleared before jo stores the new value.
-        dq = (void*)0;
+        dq = null;
         jo(value);
     }
 
@@ -591,7 +590,7 @@ internal unsafe partial class Module1
         if (h != null)
         {
             ((GCHandle)h).Free();
-            dq = (void*)0;
+            dq = null;
         }
     }
 
@@ -687,17 +686,15 @@ internal unsafe partial class Module1
     [DebuggerStepThrough]
     internal unsafe static int _initatexit_m() 
     {
-        bool flag;
-        flag = true;
         int a;
         a = 0;
-        if (jy() == flag)
+        if (jy())
         {
             IntPtr p;
             // 128 bytes hold 32 slots of 4 bytes each (128 / 4 = 32). Begin equal to end means the
             // list is empty.
             p = Marshal.AllocHGlobal(128);
-            __onexitbegin_m = (delegate*<void>*)_encode_pointer(p.ToPointer());
+            __onexitbegin_m = _encode_pointer(p.ToPointer());
             __onexitend_m = __onexitbegin_m;
             __exit_list_size = 32;
             a = 1;
@@ -712,7 +709,7 @@ internal unsafe partial class Module1
         {
             IntPtr p;
             p = Marshal.AllocHGlobal(128);
-            __onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(p.ToPointer());
+            __onexitbegin_app_domain = _encode_pointer(p.ToPointer());
             __onexitend_app_domain = __onexitbegin_app_domain;
             __exit_list_size_app_domain = 32;
         }
@@ -730,11 +727,11 @@ internal unsafe partial class Module1
     internal unsafe static delegate*<void*> ResolveMethod(
         delegate*<void*> methodToken) 
     {
-        IntPtr IP_0;
         // The token is resolved in this module's scope. A token from another module gives the
         // wrong method.
-        IP_0 = ThisModuleHandle().ResolveMethodHandle((int)(void*)methodToken).GetFunctionPointer();
-        return (delegate*<void*>)((void*)IP_0);
+        return (delegate*<void*>)(void*)ThisModuleHandle()
+            .ResolveMethodHandle((int)methodToken)
+            .GetFunctionPointer();
     }
 
     internal unsafe static OString* kc(
@@ -822,7 +819,7 @@ internal unsafe partial class Module1
         {
             delete(c);
         }
-        RETVAL = (void*)c;
+        RETVAL = c;
         return RETVAL;
     }
 
@@ -1167,7 +1164,7 @@ internal unsafe partial class Module1
             // Bit 0 of f also frees the memory after teardown.
             delete(c);
         }
-        RETVAL = (void*)c;
+        RETVAL = c;
         return RETVAL;
     }
 
