@@ -259,7 +259,7 @@ internal unsafe partial class Module1
     internal unsafe static void InitializeDefaultAppDomain(
         CrtImplementationDetails.LanguageSupport* c) 
     {
-        SetStringHandle(
+        SetStringHandleText(
             (StringHandle*)c,
             "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         InitializeDefaultDomain();
@@ -269,7 +269,7 @@ internal unsafe partial class Module1
     internal unsafe static void InitializeUninitializer(
         CrtImplementationDetails.LanguageSupport* c) 
     {
-        SetStringHandle(
+        SetStringHandleText(
             (StringHandle*)c,
             "The C++ module failed to load during registration for the unload events.\n");
         RegisterModuleUninitializer(new EventHandler(DomainUnload));
@@ -440,7 +440,7 @@ internal unsafe partial class Module1
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
-            SetStringHandle((StringHandle*)c, "The C++ module failed to load.\n");
+            SetStringHandleText((StringHandle*)c, "The C++ module failed to load.\n");
             RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
@@ -460,8 +460,8 @@ internal unsafe partial class Module1
                 Cleanup(c, ex);
             }
             string s;
-            // The message is read back from the handle set by SetStringHandle.
-            s = GetStringHandle((StringHandle*)c);
+            // The message is read back from the handle set by SetStringHandleText.
+            s = GetStringHandleText((StringHandle*)c);
             ThrowModuleLoadException(s, ex);
         }
     }
@@ -484,8 +484,8 @@ internal unsafe partial class Module1
         StringHandle* c) 
     {
         // The handle value is stored in the first 4 bytes of c, and FreeStringHandle,
-        // SetStringHandle and GetStringHandle read it from there. Each handle must be freed exactly
-        // once, by FreeStringHandle.
+        // SetStringHandleText and GetStringHandleText read it from there. Each handle must be freed
+        // exactly once, by FreeStringHandle.
         IntPtr p;
         p = (IntPtr)GCHandle.Alloc(null);
         *(int*)c = (int)p.ToPointer();
@@ -506,7 +506,7 @@ internal unsafe partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal unsafe static StringHandle* SetStringHandle(
+    internal unsafe static StringHandle* SetStringHandleText(
         StringHandle* c, 
         string t) 
     {
@@ -514,12 +514,12 @@ internal unsafe partial class Module1
         p = new IntPtr((void*)*(int*)c);
         GCHandle h;
         h = (GCHandle)p;
-        // Replaces the message that GetStringHandle returns.
+        // Replaces the message that GetStringHandleText returns.
         h.Target = t;
         return c;
     }
 
-    internal unsafe static string GetStringHandle(
+    internal unsafe static string GetStringHandleText(
         StringHandle* c) 
     {
         string RETVAL;

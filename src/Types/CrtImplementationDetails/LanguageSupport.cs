@@ -4,7 +4,7 @@ namespace CrtImplementationDetails
 {
     /// <summary>
     /// The module's start-up helper: its first 4 bytes hold the handle of the message that a failed
-    /// start reports (ConstructLanguageSupport, ConstructStringHandle to GetStringHandle).
+    /// start reports (ConstructLanguageSupport, ConstructStringHandle to GetStringHandleText).
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal struct LanguageSupport
