@@ -91,7 +91,7 @@ internal unsafe partial class Module1
     unsafe static Module1()
     {
         ResetInitialized();
-        ResetUninitialized();
+        ResetUninitializeStarted();
         ResetIsDefaultDomain();
         im();
         io();
@@ -226,7 +226,7 @@ internal unsafe partial class Module1
         initialized = 0;
     }
 
-    internal static void ResetUninitialized() 
+    internal static void ResetUninitializeStarted() 
     {
         uninitializeStarted = 0;
     }
